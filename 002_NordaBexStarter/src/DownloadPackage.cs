@@ -1,0 +1,40 @@
+using System;
+using System.ComponentModel;
+using System.Net;
+
+namespace NordaBex.Starter
+{
+
+    class DownloadPackage
+    {
+        
+        Model.UpdateModel View { get; set; }
+       
+        public void LoadCurentVersion(Model.UpdateModel view)
+        {
+            View = view;
+            using (var client = new WebClient())
+            {
+                client.DownloadFileAsync(new Uri(view.Path), "package.zip");
+                client.DownloadFileCompleted += DownloadFileCompleted("package.zip");
+            }
+
+        }
+
+        public System.ComponentModel.AsyncCompletedEventHandler DownloadFileCompleted(string filename)
+        {
+            Action<object, AsyncCompletedEventArgs> a = (sender, e) =>
+            {
+                if (e.Error != null)
+                    throw e.Error;
+
+                var extract = new ExtractPackage();
+                extract.Extract(View);
+            };
+
+            return new AsyncCompletedEventHandler(a.Invoke);
+        }
+
+   
+    }
+}

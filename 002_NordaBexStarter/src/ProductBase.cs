@@ -1,0 +1,9 @@
+namespace NordaBex.Starter
+{
+    public enum ProductBase
+    {
+        POS,
+        Stock,
+        Restaurant
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using LinqToDB.Mapping;
+
+namespace Nordabex.Database.Table
+{
+    /// <summary>
+    /// Keyed by the Type string, one row per value, and not derived from DefaultField. Same fields
+    /// as the billing note setting, minus the three signing titles.
+    /// </summary>
+    [Table(Name = "creditnotesetting")]
+    public class CreditNoteSetting : IEntity
+    {
+        [Column(IsPrimaryKey = true),PrimaryKey]
+        public String Type { get; set; }
+        /// <summary>
+        /// Logo is stored in the row as text of up to 1,000,000 characters.
+        /// </summary>
+        [Column, MaxLength(1000000)]
+        public String Logo { get; set; }
+        [Column]
+        public String LogoSize { get; set; }
+        [Column]
+        public String Header { get; set; }
+        [Column]
+        public String SubHeader1 { get; set; }
+        [Column]
+        public String SubHeader2 { get; set; }
+        [Column]
+        public String SubHeader3 { get; set; }
+        [Column]
+        public String Title { get; set; }
+        [Column]
+        public String Footer { get; set; }
+        [Column]
+        public String TwoColumnHeaderLeft { get; set; }
+        [Column]
+        public String TwoColumnHeaderRight { get; set; }
+        [Column]
+        public String TwoColumnFooterLeft { get; set; }
+        [Column]
+        public String TwoColumnFooterRight { get; set; }
+        [Column]
+        public bool IsCustomReceiptDesign { get; set; }
+    }
+}
