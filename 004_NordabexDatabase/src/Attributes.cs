@@ -15,6 +15,21 @@ namespace Nordabex.Database
     {
     }
      [AttributeUsage(AttributeTargets.Property)]
+    public class IndexedAttribute : System.Attribute
+    {
+        public virtual bool Unique { get; set; }
+    }
+     [AttributeUsage(AttributeTargets.Property)]
+    public class MaxLengthAttribute : System.Attribute
+    {
+        public MaxLengthAttribute(int length)
+        {
+            Value = length;
+        }
+
+        public int Value { get; private set; }
+    }
+     [AttributeUsage(AttributeTargets.Property)]
     public class UniqueAttribute : IndexedAttribute
     {
         public override bool Unique

@@ -2,7 +2,6 @@ using SQLite;
 using System.Collections.Generic;
 using System.Linq;
 using Nordabex.Database.DataProvider;
-using Nordabex.Database.Setting;
 using Nordabex.Database.Table;
 
 namespace Nordabex.Database.CacheData

@@ -51,7 +51,7 @@ namespace Nordabex.Database.DbContext
             }
             else if (this.dbType == PosDb.DbType.Mysql)
             {
-                providerName = ProviderName.MySqlOfficial;
+                providerName = ProviderName.MySql80MySqlData;
                 // Allow User Variables lets SQL use @variables without MySql.Data treating them as
                 // parameters. Command timeout is 20 s and connect timeout is 10 s.
                 connectionString = string.Format("Server={0};Uid={1};Pwd={2};Database={3};Allow User Variables=True;Default Command Timeout=20;Connect Timeout=10;", setting.MysqlServerName, setting.MysqlUserId, setting.MysqlPassword, setting.MysqlDbName);
@@ -64,7 +64,7 @@ namespace Nordabex.Database.DbContext
             }
             else if (this.dbType == PosDb.DbType.Cloud)
             {
-                providerName = ProviderName.MySqlOfficial;
+                providerName = ProviderName.MySql80MySqlData;
                 // Cloud also uses the MySQL provider but omits Allow User Variables. SQL that
                 // relies on @variables therefore behaves differently here than with Mysql.
                 connectionString = string.Format("Server={0};User ID={1};Password={2};Database={3};Default Command Timeout=20;Connect Timeout=10;", setting.CloudIpAddress, setting.CloudUserName, setting.CloudPassword, setting.CloudDatabaseName);
@@ -230,6 +230,14 @@ namespace Nordabex.Database.DbContext
                 query.GetTable<T>().Where(a => a.Equals(item)).Delete();
             }
             return true;
+        }
+
+        /// <summary>
+        /// Runs one SQL statement on this thread's connection.
+        /// </summary>
+        public void Query(string sql)
+        {
+            Get().Execute(sql);
         }
 
         /// <summary>
