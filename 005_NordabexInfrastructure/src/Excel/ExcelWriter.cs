@@ -151,5 +151,25 @@ namespace Nordabex.Infrastructure.Excel
                 return false;
             }
         }
+
+        /// <summary>
+        /// Leaves one blank row above the remark and writes it in column B.
+        /// </summary>
+        public bool SetRemarks(string content)
+        {
+            row++;
+            oSheet.Cells[row, 2] = content;
+            row++;
+
+            return true;
+        }
+
+        /// <summary>
+        /// Sets the row for the next write; rows already written are not moved.
+        /// </summary>
+        public void StartIndex(int index)
+        {
+            row = index;
+        }
     }
 }
