@@ -89,7 +89,7 @@ namespace NordaBex.Starter.Root
         }
         void SetCache()
         {
-            _root.dir.Where(x => x.Version == _root.CurentVersion).First().IsCreate = true;
+            _root.dir.Where(x => x.Version == _root.CurentVersion).First().IsCache = true;
         }
 
         public bool RestoreVersion()
