@@ -1662,7 +1662,7 @@ namespace Nordabex.Database
             // Line total plus the template's 10 percent interest. With the seeded prices this is
             // 125 × 1.1, about 137.5 in double arithmetic.
             installmentBill.TotalPrice = orderDetailsInstallment.Sum(x => (x.Qty * x.Price)) * 1.1;
-            installmentBill.TemplateId = installment.Id;
+            installmentBill.TemplateId = lastInstallment.Id;
             installmentBill.GetMoney = 500;
             installmentBill.Part = 3;
             // The first share is 10 percent of the total, 13.75 in the example. The three

@@ -158,8 +158,9 @@ namespace Nordabex.Database.DbContext
                 var query = Get();
                 query.CommandTimeout = 3000;
                 // Items are cleaned one by one, then sent in a single BulkCopy call rather than
-                // row by row.
-                query.BulkCopy(data);
+                // row by row. Rows that set their identity (Ids other rows refer to) keep it.
+                var identity = query.MappingSchema.GetEntityDescriptor(typeof(T), null).Columns.FirstOrDefault(c => c.IsIdentity);
+                query.BulkCopy(new BulkCopyOptions { KeepIdentity = identity != null && data.Any(x => Convert.ToInt64(identity.GetProviderValue(x)) != 0) }, data);
             }
             catch (Exception) { }
             return true;
@@ -203,9 +204,12 @@ namespace Nordabex.Database.DbContext
         {
             try {
                 var query = Get();
-                ReplaceNullValue(data);
                 query.CommandTimeout = 3000;
-                query.Update(data);
+                foreach (var item in data)
+                {
+                    ReplaceNullValue(item);
+                    query.Update(item);
+                }
             }
             catch (Exception) { }
             return true;
