@@ -106,5 +106,9 @@ namespace Nordabex.Infrastructure
         /// ตั้งเป็นของหมดหรือไม่เปลี่ยนแปลงขาย
         /// </summary>
         ChangeSate = 25,
+        /// <summary>
+        /// Quantity moved in by a transaction
+        /// </summary>
+        QtyTransactionIn = 26,
     }
 }

@@ -33,6 +33,10 @@ namespace Nordabex.Infrastructure.AppHit
         /// <summary>
         /// บันทึก Info ต่างๆ 
         /// </summary>
-        Info = 6
+        Info = 6,
+        /// <summary>
+        /// Exceptions caught by the app
+        /// </summary>
+        exception = 7
     }
 }

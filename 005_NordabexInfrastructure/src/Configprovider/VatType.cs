@@ -10,6 +10,10 @@ namespace Nordabex.Infrastructure.Configprovider
         /// </summary>
         NoVat = 0,
         /// <summary>
+        /// Same value as NoVat: no VAT
+        /// </summary>
+        NoneVat = NoVat,
+        /// <summary>
         /// VAT รวม (คิดแล้ว)
         /// </summary>
         VatIn = 1,
