@@ -16,8 +16,8 @@ namespace ba
         public static string Bh() { return "|"; }
         public static string BK() { return "apphit.ops"; }
         public static string BI() { return @"\Uploader.exe"; }
-        public static string Bi() { return "\""; }
-        public static string Bj() { return "\" -newhash"; }
+        public static string Bi() { return "-file "; }
+        public static string Bj() { return " -newhash"; }
         public static string BL() { return "Heartbeat"; }
         public static string Bl() { return "CheckConnection"; }
         public static string BM() { return "GetNotification"; }

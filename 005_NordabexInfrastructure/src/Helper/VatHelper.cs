@@ -99,13 +99,13 @@ namespace Nordabex.Infrastructure.Helper
         }
 
         /// <summary>
-        /// Both branches return Price itself: for VatIn the extracted VAT is added back.
+        /// VatOut adds the VAT on top; for VatIn the extracted VAT is added back, giving Price.
         /// </summary>
         public static double PriceWithVat(double Price, VatType type)
         {
             if (type == VatType.VatOut)
             {
-                return VatHelper.RealPrice(Price, type);
+                return VatHelper.RealPrice(Price, type) + VatHelper.CalVat(Price, type);
             }
             else
             {
