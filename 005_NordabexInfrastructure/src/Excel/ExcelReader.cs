@@ -34,7 +34,7 @@ namespace Nordabex.Infrastructure.Excel
             catch (Exception ex)
             {
                 // Failures are logged and reported as false instead of thrown.
-                AppHit.AppHit.Instance.Write(ApphitType.Error, "Error reading file: " + ex.Message, System.Windows.Forms.Application.ProductName);
+                AppHit.AppHit.Instance.Write(ApphitType.Error, System.Windows.Forms.Application.ProductName, "Error reading file: " + ex.Message);
                 return false;
             }
         }
