@@ -156,6 +156,7 @@ namespace Nordabex.Database
                 try
                 {
                     cnn.Open();
+                    cnn.ChangeDatabase(databaseName);
                     MySqlCommand cmd = cnn.CreateCommand();
                     cmd.CommandText = query;
                     cmd.ExecuteNonQuery();
@@ -372,6 +373,7 @@ namespace Nordabex.Database
             try
             {
                 cnn.Open();
+                cnn.ChangeDatabase(databaseName);
                 MySqlCommand cmd = cnn.CreateCommand();
                 cmd.CommandText = query;
                 cmd.ExecuteNonQuery();
@@ -608,6 +610,7 @@ namespace Nordabex.Database
             {
                 
                 cnn.Open();
+                cnn.ChangeDatabase(databaseName);
                 MySqlCommand cmd = cnn.CreateCommand();
                 cmd.CommandText = query;
                 cmd.ExecuteNonQuery();
@@ -805,7 +808,7 @@ namespace Nordabex.Database
                 {
                    
 
-                    propsValue += SqlText.AutoIncrementValue();
+                    propsValue += int.Parse(value.ToString()) != 0 ? value.ToString() : SqlText.AutoIncrementValue();
                 }
 
                 else if (ProType == SqlText.BooleanTypeName())

@@ -33,7 +33,7 @@ namespace Nordabex.Database
             return query;
         }
 
-        private string CommandText()
+        public string CommandText()
         {
             string sql = "SELECT * FROM " + typeof(T).Name.ToLower();
             if (conditions.Count > 0)
