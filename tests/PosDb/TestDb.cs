@@ -37,9 +37,9 @@ namespace Nordabex.Tests.PosDbTests
                 cnn.Open();
                 new MySqlCommand("DROP DATABASE IF EXISTS " + name, cnn).ExecuteNonQuery();
             }
-            var mysql = new Mysql("127.0.0.1", "nordabex", "nordabex", name);
+            var mysql = new Nordabex.Database.Mysql("127.0.0.1", "nordabex", "nordabex", name);
             Assert.True(mysql.CreateDb());
-            var create = typeof(Mysql).GetMethod("CreateTable");
+            var create = typeof(Nordabex.Database.Mysql).GetMethod("CreateTable");
             foreach (var type in typeof(PosDb).Assembly.GetTypes().Where(t => t.GetCustomAttributes(typeof(TableAttribute), false).Any()))
                 Assert.True((bool)create.MakeGenericMethod(type).Invoke(mysql, null), type.Name);
             return Start(new RegisterSchema { DbType = (int)PosDb.DbType.Mysql, MysqlServerName = "127.0.0.1", MysqlUserId = "nordabex", MysqlPassword = "nordabex", MysqlDbName = name });
