@@ -23,7 +23,7 @@ namespace Nordabex.Tests.Mysql
             {
                 W(x => x.Category > 3, "([Category] > 3)"),
                 W(x => x.Category >= 3, "([Category] >= 3)"),
-                W(x => x.Qty < 1.5, "([Qty] < 1.5)"),
+                W(x => x.Unit < 2, "([Unit] < 2)"),
                 W(x => x.Category <= 3, "([Category] <= 3)"),
                 W(x => x.Barcode == "a", "([Barcode] = 'a')"),
                 W(x => x.Category != 3, "([Category] != 3)"),
