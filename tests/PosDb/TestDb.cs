@@ -5,6 +5,7 @@ using System.Threading;
 using LinqToDB.Mapping;
 using MySql.Data.MySqlClient;
 using Nordabex.Database;
+using Nordabex.Database.CacheData;
 using Nordabex.Database.DbContext;
 using Nordabex.Database.Table;
 using Xunit;
@@ -13,36 +14,58 @@ namespace Nordabex.Tests.PosDbTests
 {
     // PosDbContext, PosDb and CacheDataProvider are process-wide: their tests run one at a time.
     [CollectionDefinition("PosDb", DisableParallelization = true)]
-    public class PosDbCollection { }
+    public class PosDbCollection : ICollectionFixture<TestDb.Cleanup> { }
 
     /// <summary>
     /// Prepares a database as the README says and starts PosDbContext on it: SQLite from demo.sql in a
-    /// temp folder of the test's own, MariaDB (nbx_posdb_*) with Mysql.CreateTable for every mapped class.
+    /// temp folder of the test's own, MariaDB (nbx_posdb_*) with Mysql.CreateTable for every mapped class;
+    /// then syncs the cache from it, as the program does at its start.
     /// </summary>
     public static class TestDb
     {
+        // Names of this run's own: other test runs on this machine use the same MariaDB.
+        static readonly string run = "nbx_posdb_" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        const string Server = "server=127.0.0.1;uid=nordabex;pwd=nordabex;";
+
         public static RegisterSchema Sqlite()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "nbx_posdb_" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(Path.GetTempPath(), run, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             var setting = Start(new RegisterSchema { DbType = (int)PosDb.DbType.Sqlite, DbPath = dir });
             PosDb.Instance.Query(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "demo.sql")));
+            CacheDataProvider.Instance.SyncData();
             return setting;
         }
 
-        public static RegisterSchema Mysql(string name = "nbx_posdb_test")
+        public static RegisterSchema Mysql()
         {
-            using (var cnn = new MySqlConnection("server=127.0.0.1;uid=nordabex;pwd=nordabex;"))
-            {
-                cnn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS " + name, cnn).ExecuteNonQuery();
-            }
-            var mysql = new Nordabex.Database.Mysql("127.0.0.1", "nordabex", "nordabex", name);
+            Drop();
+            var mysql = new Nordabex.Database.Mysql("127.0.0.1", "nordabex", "nordabex", run);
             Assert.True(mysql.CreateDb());
             var create = typeof(Nordabex.Database.Mysql).GetMethod("CreateTable");
             foreach (var type in typeof(PosDb).Assembly.GetTypes().Where(t => t.GetCustomAttributes(typeof(TableAttribute), false).Any()))
                 Assert.True((bool)create.MakeGenericMethod(type).Invoke(mysql, null), type.Name);
-            return Start(new RegisterSchema { DbType = (int)PosDb.DbType.Mysql, MysqlServerName = "127.0.0.1", MysqlUserId = "nordabex", MysqlPassword = "nordabex", MysqlDbName = name });
+            var setting = Start(new RegisterSchema { DbType = (int)PosDb.DbType.Mysql, MysqlServerName = "127.0.0.1", MysqlUserId = "nordabex", MysqlPassword = "nordabex", MysqlDbName = run });
+            CacheDataProvider.Instance.SyncData();
+            return setting;
+        }
+
+        static void Drop()
+        {
+            using (var cnn = new MySqlConnection(Server))
+            {
+                cnn.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS " + run, cnn).ExecuteNonQuery();
+            }
+        }
+
+        public class Cleanup : IDisposable
+        {
+            public void Dispose()
+            {
+                Drop();
+                if (Directory.Exists(Path.Combine(Path.GetTempPath(), run))) Directory.Delete(Path.Combine(Path.GetTempPath(), run), true);
+            }
         }
 
         public static RegisterSchema Start(RegisterSchema setting)
