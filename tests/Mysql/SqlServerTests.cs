@@ -7,7 +7,7 @@ using Nordabex.Database;
 using Nordabex.Database.Table;
 using Xunit;
 
-namespace Nordabex.Tests.Mysql
+namespace Nordabex.Tests.MariaDb
 {
     public class SqlServerTests
     {
