@@ -26,7 +26,7 @@ namespace Nordabex.Tests.Infrastructure
                 for (int i = 0; i < 200; i++)
                 {
                     Thread.Sleep(50);
-                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.GetType().Name == "DialogForm");
                     if (form == null) continue;
                     form.BeginInvoke(new Action(() =>
                     {
