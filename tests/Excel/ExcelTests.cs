@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
+using Nordabex.Infrastructure.AppHit;
 using Nordabex.Infrastructure.Configprovider;
 using Nordabex.Infrastructure.Excel;
 using Xunit;
@@ -169,15 +172,41 @@ namespace Nordabex.Tests.Excel
             reader.Dispose();
             File.Delete(path);
         }
+    }
 
+    /// <summary>
+    /// ExcelReader logs through AppHit, which the Infrastructure tests also set up: run beside them, not at once.
+    /// </summary>
+    [Collection("Infrastructure")]
+    public class ExcelReaderTests
+    {
         [Fact]
-        public void ExcelReader_NoComExcel_SetPathFalse()
+        public void ExcelReader_NoComExcel_SetPathFalseAndLogs()
         {
-            string path = Workbook();
-            var reader = new ExcelReader();
-            Assert.False(reader.SetPath(path));
-            reader.Dispose();
-            File.Delete(path);
+            string root = Path.Combine(Path.GetTempPath(), "excel-" + Guid.NewGuid().ToString("N"));
+            string saved = ConfigProvider.RootPath;
+            ConfigProvider.RootPath = root;
+            try
+            {
+                AppHit.Instance.Init();
+                var reader = new ExcelReader();
+                Assert.False(reader.SetPath(Path.Combine(root, "book.xlsx")));
+                reader.Dispose();
+
+                string line = "";
+                for (int i = 0; i < 100 && !line.Contains("Error reading file"); i++)
+                {
+                    Thread.Sleep(50);
+                    line = Directory.GetFiles(Path.Combine(root, "AppHit"), "*.log").Select(File.ReadAllText).FirstOrDefault() ?? "";
+                }
+                string[] parts = line.Trim().Split('|');
+                Assert.Equal("Error", parts[1]);
+                Assert.StartsWith("Error reading file: ", parts[3]);
+            }
+            finally
+            {
+                ConfigProvider.RootPath = saved;
+            }
         }
     }
 }
