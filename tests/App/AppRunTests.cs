@@ -104,8 +104,8 @@ namespace Nordabex.Tests.App
         [Fact]
         public void A5_InstallVC_RunsTheInstaller_ThenUploads_StopsTheSocket_AndEnds()
         {
-            Script(P("X/vc/vcredist_x86.exe"), "echo \"$@\" > \"$0.args\"; sleep 1");
-            Script(P("X/Uploader.exe"), "echo \"$@\" > \"$0.args\"");
+            Script(P("X/vc/vcredist_x86.exe"), "printf %s \"$*\" > \"$0.args\"; sleep 1");
+            Script(P("X/Uploader.exe"), "printf %s \"$*\" > \"$0.args\"");
             const string host = @"using System; using System.Reflection; using System.Threading; using System.Windows.Forms;
 class H { static void Main() {
   var main = typeof(Nordabex.App.Program).GetMethod(""Main"", BindingFlags.NonPublic | BindingFlags.Static);
@@ -113,7 +113,7 @@ class H { static void Main() {
   while (Application.OpenForms.Count == 0) Thread.Sleep(100);
   var d = (Nordabex.App.Windows.MainDisplay)Application.OpenForms[0];
   d.Invoke(new Action(d.InstallVC)); t.Join(); } }";
-            var options = new CompilerParameters(new[] { P("X/Nordabex.App.exe"), "System.Windows.Forms.dll" }) { GenerateExecutable = true, OutputAssembly = P("X/host.exe") };
+            var options = new CompilerParameters(new[] { P("X/Nordabex.App.exe"), "System.dll", "System.Windows.Forms.dll" }) { GenerateExecutable = true, OutputAssembly = P("X/host.exe") };
             Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(options, host).Errors);
             var psi = new ProcessStartInfo("mono", "X/host.exe") { WorkingDirectory = dir, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -126,7 +126,8 @@ class H { static void Main() {
                 }
                 Assert.Equal("/s", File.ReadAllText(P("X/vc/vcredist_x86.exe.args")).Trim());
                 for (int i = 0; i < 50 && !File.Exists(P("X/Uploader.exe.args")); i++) Thread.Sleep(100);
-                Assert.StartsWith("-file " + P("X/AppHit/"), File.ReadAllText(P("X/Uploader.exe.args")).Replace('\\', '/'));
+                // the hit log's name (Mono's argument parsing drops the backslashes of the Windows path)
+                Assert.Matches(@"^-file .*AppHit.*\d{8}_\d{6}\.log$", File.ReadAllText(P("X/Uploader.exe.args")));
             }
         }
 

@@ -20,10 +20,18 @@ namespace Nordabex.Tests.App
     [Collection("App socket port")]
     public class AppWindowTests : IDisposable
     {
+        // The runner may load the app from a shadow copy: its browser helper goes beside it, as the build puts it.
+        static readonly string AppDir = Path.GetDirectoryName(typeof(MainDisplay).Assembly.Location);
         readonly MainDisplay display;
 
         public AppWindowTests()
         {
+            var helper = Path.Combine(AppDir, "x86", "CefSharp.BrowserSubprocess.exe");
+            if (!File.Exists(helper))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(helper));
+                File.Copy(Path.Combine(AppRunTests.Bin, "x86", "CefSharp.BrowserSubprocess.exe"), helper);
+            }
             ConfigProvider.Status = null;
             display = new MainDisplay();
         }
@@ -43,15 +51,15 @@ namespace Nordabex.Tests.App
         [InlineData(StartType.Posterminal, true)]
         public void A1_A2_WindowOpensMaximized_WithTheBrowserAtTheLocalPage(string status, bool cache)
         {
-            var cacheDir = Path.Combine(AppRunTests.Bin, "cache");
+            var cacheDir = Path.Combine(AppDir, "cache");
             if (Directory.Exists(cacheDir)) Directory.Delete(cacheDir, true);
             ConfigProvider.Status = status;
             using (var d = new MainDisplay())
             {
+                Assert.Equal(FormWindowState.Maximized, d.WindowState);   // asked of the window manager (Xvfb has none)
                 d.Show();
                 Application.DoEvents();
                 var browser = (ChromiumWebBrowser)((Panel)d.Controls[0]).Controls[0];
-                Assert.Equal(FormWindowState.Maximized, d.WindowState);
                 Assert.Equal("http://localhost:8004/", browser.Address);
                 Assert.Equal(((Panel)d.Controls[0]).ClientSize, browser.Size);
                 Assert.IsType<CustomContextHandler>(browser.MenuHandler);
@@ -113,7 +121,7 @@ namespace Nordabex.Tests.App
         {
             var bin = Path.Combine(Path.GetTempPath(), "nbx-chrome-" + Guid.NewGuid().ToString("N"));
             var path = Environment.GetEnvironmentVariable("PATH");
-            AppRunTests.Script(Path.Combine(bin, "chrome.exe"), "echo \"$@\" > \"$0.args\"");
+            AppRunTests.Script(Path.Combine(bin, "chrome.exe"), "printf %s \"$*\" > \"$0.args\"");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try
             {

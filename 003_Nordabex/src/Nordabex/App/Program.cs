@@ -7,6 +7,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Nordabex.App
@@ -26,6 +27,9 @@ namespace Nordabex.App
                 var file = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), new AssemblyName(e.Name).Name + ".dll");
                 return File.Exists(file) ? Assembly.LoadFrom(file) : null;
             };
+            // Mono ends the process at once on an unhandled exception: give AppHit's queued write
+            // (it writes on the thread pool) a moment to land first.
+            AppDomain.CurrentDomain.UnhandledException += (sender, e) => Thread.Sleep(500);
             Start(args);
         }
 
