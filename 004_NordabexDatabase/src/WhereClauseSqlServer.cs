@@ -52,7 +52,7 @@ namespace Nordabex.Database
                     string sqlName = GetSqlName(bin);
                     if (sqlName == "=" && HasNonASCIIChars(rightr.CommandText))
                     {
-                        text = "(" + leftr.CommandText + " " + sqlName + " COLLATE SQL_Latin1_General_CP1_CS_AS " + rightr.CommandText + ")";
+                        text = "(" + leftr.CommandText + " COLLATE SQL_Latin1_General_CP1_CS_AS " + sqlName + " " + rightr.CommandText + ")";
                     }
                     else
                     {

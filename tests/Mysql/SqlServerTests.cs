@@ -26,6 +26,7 @@ namespace Nordabex.Tests.MariaDb
                 W(x => x.Unit < 2, "([Unit] < 2)"),
                 W(x => x.Category <= 3, "([Category] <= 3)"),
                 W(x => x.Barcode == "a", "([Barcode] = 'a')"),
+                W(x => x.Barcode == "\u0E01", "([Barcode] COLLATE SQL_Latin1_General_CP1_CS_AS = '\u0E01')"),
                 W(x => x.Category != 3, "([Category] != 3)"),
                 W(x => x.IsDelete == false, "([IsDelete] = 0)"),
                 W(x => x.Category == 1 && x.Unit != 2, "(([Category] = 1) and ([Unit] != 2))"),
