@@ -32,17 +32,13 @@ namespace CefSharp
 
 namespace CefSharp.SchemeHandler
 {
-    /// <summary>Serves the files under rootFolder; defaultPage answers a request for a folder.</summary>
+    /// <summary>The scheme's file handler; with no renderer here, nothing requests a file from it.</summary>
     public class FolderSchemeHandlerFactory : ISchemeHandlerFactory
     {
         public FolderSchemeHandlerFactory(string rootFolder, string schemeName = null, string hostName = null,
             string defaultPage = "index.html", FileShare resourceFileShare = FileShare.Read)
         {
-            this.rootFolder = rootFolder;
-            this.defaultPage = defaultPage;
         }
-
-        private readonly string rootFolder, defaultPage;
     }
 }
 
