@@ -41,7 +41,7 @@ namespace NordaBex.Starter
                     root.SetupdatePackage(view.Version, rootpath);
 
                     var request = (HttpWebRequest)WebRequest.Create(view.UpdateSuccessUrl);
-                    var response = (HttpWebResponse)request.GetResponse();
+                    using (var response = (HttpWebResponse)request.GetResponse()) { }
                 }
             }
             catch (Exception)

@@ -86,12 +86,9 @@ class P { static void Main(string[] a) {
         }
 
         [Fact]
-        public void S3_UpdateSentOverPipe_IsExtractedIntoNextSlot_AndRecorded()
+        public void S3_UpdatesSentOverPipe_AreExtractedIntoNextSlots_AndRecorded()
         {
-            var zip = new MemoryStream();
-            using (var z = new ZipArchive(zip, ZipArchiveMode.Create, true))
-            using (var w = new StreamWriter(z.CreateEntry("ver.txt").Open())) w.Write("1.0.0");
-            var done = new ManualResetEventSlim();
+            var done = new SemaphoreSlim(0);
             var http = new HttpListener();
             http.Prefixes.Add("http://127.0.0.1:18100/");
             http.Start();
@@ -102,10 +99,13 @@ class P { static void Main(string[] a) {
                     while (true)
                     {
                         var ctx = http.GetContext();
+                        var zip = new MemoryStream();
+                        using (var z = new ZipArchive(zip, ZipArchiveMode.Create, true))
+                        using (var w = new StreamWriter(z.CreateEntry("ver.txt").Open())) w.Write(ctx.Request.QueryString["v"]);
                         var body = ctx.Request.Url.AbsolutePath == "/package.zip" ? zip.ToArray() : Encoding.UTF8.GetBytes("ok");
                         ctx.Response.OutputStream.Write(body, 0, body.Length);
                         ctx.Response.Close();
-                        if (ctx.Request.Url.AbsolutePath == "/done") done.Set();
+                        if (ctx.Request.Url.AbsolutePath == "/done") done.Release();
                     }
                 }
                 catch { }
@@ -115,17 +115,22 @@ class P { static void Main(string[] a) {
                 PlaceApp("X");
                 Run();
                 var pipe = WaitApp()[0].Split(' ')[1];
-                using (var c = new NamedPipeClientStream(".", pipe, PipeDirection.Out))
+                // Three updates in one run: the success calls must not hold the host's two connections.
+                foreach (var (version, slot) in new[] { ("1.0.0", "Y"), ("1.1.0", "Z"), ("1.2.0", "X") })
                 {
-                    c.Connect(10000);
-                    var msg = Encoding.UTF8.GetBytes("{\"Path\":\"http://127.0.0.1:18100/package.zip\",\"Version\":\"1.0.0\",\"UpdateSuccessUrl\":\"http://127.0.0.1:18100/done\"}");
-                    c.Write(msg, 0, msg.Length);
+                    using (var c = new NamedPipeClientStream(".", pipe, PipeDirection.Out))
+                    {
+                        c.Connect(10000);
+                        var msg = Encoding.UTF8.GetBytes("{\"Path\":\"http://127.0.0.1:18100/package.zip?v=" + version + "\",\"Version\":\"" + version + "\",\"UpdateSuccessUrl\":\"http://127.0.0.1:18100/done\"}");
+                        c.Write(msg, 0, msg.Length);
+                    }
+                    Assert.True(done.Wait(20000), version);
+                    for (int i = 0; i < 50 && File.Exists(P("package.zip")); i++) Thread.Sleep(100);
+                    Assert.Equal(version, File.ReadAllText(Path.Combine(P(slot), "ver.txt")));
+                    var root = ReadRoot();
+                    Assert.Equal(version, root.CurentVersion);
+                    Assert.Equal(version, root.dir.Find(d => d.Path == slot).Version);
                 }
-                Assert.True(done.Wait(20000));
-                Assert.Equal("1.0.0", File.ReadAllText(Path.Combine(P("Y"), "ver.txt")));
-                var root = ReadRoot();
-                Assert.Equal("1.0.0", root.CurentVersion);
-                Assert.Equal("1.0.0", root.dir.Find(d => d.Path == "Y").Version);
             }
             finally { http.Close(); }
         }
