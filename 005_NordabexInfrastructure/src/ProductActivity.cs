@@ -183,7 +183,7 @@ namespace Nordabex.Infrastructure
                 // writes no entry, but a change between two non-empty values does.
                 if (IsNull(oldData.VendorId) != IsNull(newData.VendorId))
                 {
-                    Log(ProductActivityType.Vendor, oldData.Barcode, oldData.VendorId.ToString(), newData.VendorId.ToString(), page, entityId, warehouseId);
+                    Log(ProductActivityType.Vendor, oldData.Barcode, oldData.VendorId, newData.VendorId, page, entityId, warehouseId);
                 }
                 if (IsNull(oldData.Remarks) != IsNull(newData.Remarks))
                 {

@@ -58,7 +58,8 @@ namespace Nordabex.Tests.Infrastructure
             PosDb.Instance.Insert(new ProductCategory { Id = 2, Name = "Snacks" });
             PosDb.Instance.Insert(new ProductUnit { Id = 1, Name = "Bottle" });
             var before = new Product { Barcode = "885001", Name = "Water", Category = 1, Unit = 1, Cost = 10.001, RetailPrice = 15 };
-            var after = new Product { Barcode = "885001", Name = "Water 1L", Category = 2, Unit = 9, Cost = 10.004, RetailPrice = 16, Remarks = "" };
+            var after = new Product { Barcode = "885001", Name = "Water 1L", Category = 2, Unit = 9, Cost = 10.004, RetailPrice = 16, Remarks = "",
+                VendorId = "V09", StockManagementType = 1, HasTierPrice = true };
 
             ProductActivity.Instance.CompareChangeField(before, after, "Product", "7", 3);
             ProductActivity.Instance.LogChangeStateWithQty("885001", 12, "Receive", "PO-1", 3);
@@ -71,6 +72,9 @@ namespace Nordabex.Tests.Infrastructure
                 ((int)ProductActivityType.Category, "Drinks", "Snacks"),
                 ((int)ProductActivityType.Unit, "Bottle", ""),
                 ((int)ProductActivityType.RetailPrice, "15", "16"),
+                ((int)ProductActivityType.Vendor, "", "V09"),
+                ((int)ProductActivityType.StockManagementType, "0", "1"),
+                ((int)ProductActivityType.HasTierPrice, "False", "True"),
                 ((int)ProductActivityType.QtyTransactionIn, "12", "12"),
             }, rows);
             Assert.All(PosDb.Instance.Table<ProductActivityLog>(false).ToList(), r =>
