@@ -15,8 +15,8 @@ namespace Fleck
     }
 
     /// <summary>
-    /// Listens at location (ws://host:port); every client, whatever its path, is one connection
-    /// that Start's config sets up before it opens.
+    /// Listens at location (ws://host:port); every client of the root path / is one connection
+    /// that Start's config sets up before it opens; a client of any other path is refused.
     /// </summary>
     public class WebSocketServer : IDisposable
     {
