@@ -22,8 +22,8 @@ namespace Nordabex.App.Windows
         #endregion      
         public MainDisplay()
         {
-            // Drive root of the executable; the custom scheme serves files from here.
-            var rootPath = Path.GetPathRoot(Assembly.GetExecutingAssembly().Location);
+            // Folder of the executable; the custom scheme serves files from here only.
+            var rootPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             var devPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             try
             {
@@ -59,9 +59,9 @@ namespace Nordabex.App.Windows
                     }
                     catch (Exception ex)
                     {
-                        // A Posterminal init failure is only logged and the constructor carries
-                        // on.
+                        // A Posterminal init failure is logged, then ends the set-up as any other.
                         AppHit.Instance.Write(ApphitType.exception, "Main display", ex.Message);
+                        throw;
                     }
                 }
                 else
@@ -179,6 +179,7 @@ namespace Nordabex.App.Windows
             {
                 AppHit.Instance.ExcuteUpLoad();
                 Api.WebSocket.Instance.Dispose();
+                PosApi.Dispose();  
                 Process.GetCurrentProcess().Kill();
             }
             catch
@@ -186,7 +187,6 @@ namespace Nordabex.App.Windows
                 Process.GetCurrentProcess().Kill();
                 Environment.Exit(0);
             } 
-            PosApi.Dispose();  
         }
     }
 }
