@@ -15,8 +15,8 @@ namespace NordaBex.Starter
             View = view;
             using (var client = new WebClient())
             {
-                client.DownloadFileAsync(new Uri(view.Path), "package.zip");
                 client.DownloadFileCompleted += DownloadFileCompleted("package.zip");
+                client.DownloadFileAsync(new Uri(view.Path), "package.zip");
             }
 
         }
@@ -26,7 +26,7 @@ namespace NordaBex.Starter
             Action<object, AsyncCompletedEventArgs> a = (sender, e) =>
             {
                 if (e.Error != null)
-                    throw e.Error;
+                    return;
 
                 var extract = new ExtractPackage();
                 extract.Extract(View);

@@ -115,15 +115,18 @@ class P { static void Main(string[] a) {
                 PlaceApp("X");
                 Run();
                 var pipe = WaitApp()[0].Split(' ')[1];
+                // A failed download first (nothing listens on port 1): the Starter goes on and takes the next updates.
                 // Three updates in one run: the success calls must not hold the host's two connections.
-                foreach (var (version, slot) in new[] { ("1.0.0", "Y"), ("1.1.0", "Z"), ("1.2.0", "X") })
+                foreach (var (version, slot) in new[] { ("0.9.0", null), ("1.0.0", "Y"), ("1.1.0", "Z"), ("1.2.0", "X") })
                 {
                     using (var c = new NamedPipeClientStream(".", pipe, PipeDirection.Out))
                     {
                         c.Connect(10000);
-                        var msg = Encoding.UTF8.GetBytes("{\"Path\":\"http://127.0.0.1:18100/package.zip?v=" + version + "\",\"Version\":\"" + version + "\",\"UpdateSuccessUrl\":\"http://127.0.0.1:18100/done\"}");
+                        var host = slot == null ? "http://127.0.0.1:1/" : "http://127.0.0.1:18100/";
+                        var msg = Encoding.UTF8.GetBytes("{\"Path\":\"" + host + "package.zip?v=" + version + "\",\"Version\":\"" + version + "\",\"UpdateSuccessUrl\":\"http://127.0.0.1:18100/done\"}");
                         c.Write(msg, 0, msg.Length);
                     }
+                    if (slot == null) { Thread.Sleep(2000); continue; }
                     Assert.True(done.Wait(20000), version);
                     for (int i = 0; i < 50 && File.Exists(P("package.zip")); i++) Thread.Sleep(100);
                     Assert.Equal(version, File.ReadAllText(Path.Combine(P(slot), "ver.txt")));

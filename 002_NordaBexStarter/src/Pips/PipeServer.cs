@@ -75,7 +75,7 @@ namespace NordaBex.Starter.Pips
             }
             catch
             {
-
+                Listen(_pipeName);
             }
 
         }
