@@ -132,6 +132,11 @@ namespace NetOffice.ExcelApi
             int col = 0;
             foreach (char letter in name.Substring(0, split))
             {
+                if (letter < 'A' || letter > 'Z')
+                {
+                    // Excel refuses a name that is not letters then digits.
+                    throw new COMException("Exception from HRESULT: 0x800A03EC", unchecked((int)0x800A03EC));
+                }
                 col = col * 26 + letter - 'A' + 1;
             }
             int row = int.Parse(name.Substring(split));

@@ -114,6 +114,19 @@ namespace Nordabex.Tests.Excel
             }
         }
 
+        [Fact]
+        public void NetOfficeWriter_ColumnsPastZ_TakeTwoLetters()
+        {
+            string path = TempFile();
+            var writer = new NetOfficeExcelWriter(path);
+            writer.SetHeader(Enumerable.Range(1, 28).Select(i => new ExcelHeader { Type = ExcelColumType.Text, Text = "H" + i }).ToList());
+            writer.SetBody(Enumerable.Range(1, 28).Select(i => "v" + i).ToList());
+            writer.Save();
+
+            var cell = Open(path);
+            Assert.Equal(new[] { "H26", "H27", "H28", "v28" }, new[] { cell("Z1"), cell("AA1"), cell("AB1"), cell("AB2") }.Select(c => c.StringCellValue));
+        }
+
         /// <summary>
         /// Three sheets "S0".."S2" of 3x3 cells: text in columns A and B, the number s*100+r*10+c in C.
         /// </summary>

@@ -167,12 +167,16 @@ namespace Nordabex.Infrastructure.Excel
 
         /// <summary>
         /// The first argument is the row and the second is the column, whatever the names say: (3,
-        /// 2) gives "B3". Only single letters are made, so column 27 onward gives characters past
-        /// "Z".
+        /// 2) gives "B3"; column 27 onward takes two letters, as "AA".
         /// </summary>
         private string GetCelName(int col, int row)
         {
-            return Convert.ToChar(65 + row - 1).ToString() + col.ToString();
+            string letters = string.Empty;
+            for (int c = row; c > 0; c = (c - 1) / 26)
+            {
+                letters = Convert.ToChar(65 + (c - 1) % 26).ToString() + letters;
+            }
+            return letters + col.ToString();
         }
 
         /// <summary>
