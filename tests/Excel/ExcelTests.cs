@@ -185,6 +185,14 @@ namespace Nordabex.Tests.Excel
             reader.Dispose();
             File.Delete(path);
         }
+
+        [Fact]
+        public void NetOfficeReader_FailedSetPath_DisposesQuietly()
+        {
+            var reader = new NetOfficeExcelReader();
+            Assert.False(reader.SetPath(TempFile()));
+            reader.Dispose();
+        }
     }
 
     /// <summary>

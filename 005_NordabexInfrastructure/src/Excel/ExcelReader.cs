@@ -56,8 +56,8 @@ namespace Nordabex.Infrastructure.Excel
                 {
                     Range r = w.UsedRange;
                     // Value is a one-based 2D array, or a single object when the used range is one
-                    // cell, so this cast would throw.
-                    return (object[,])r.Value;
+                    // cell, which Grid puts in a one-based 1x1 array.
+                    return Grid(r.Value);
                 }
             }
 
@@ -73,11 +73,26 @@ namespace Nordabex.Infrastructure.Excel
             foreach (Worksheet w in _xlBook.Sheets)
             {
                 var r = w.UsedRange;
-                object[,] d = r.Value;
+                object[,] d = Grid(r.Value);
                 result.Add(d);
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// A used range's Value as a one-based 2D array: the single value of a one-cell range is put
+        /// in a 1x1 array; an empty sheet gives null.
+        /// </summary>
+        internal static object[,] Grid(object value)
+        {
+            if (value == null || value is object[,])
+            {
+                return (object[,])value;
+            }
+            var grid = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+            grid[1, 1] = value;
+            return grid;
         }
 
         public void Dispose()
@@ -86,10 +101,14 @@ namespace Nordabex.Infrastructure.Excel
             if (_xlApp != null)
             {
                 _xlApp.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_xlBook);
+                // The workbook is null when SetPath failed in Workbooks.Open.
+                if (_xlBook != null)
+                {
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_xlBook);
+                    System.GC.SuppressFinalize(_xlBook);
+                }
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(_xlApp);
                
-                System.GC.SuppressFinalize(_xlBook);
                 System.GC.SuppressFinalize(_xlApp);
                 System.GC.Collect();
                 _xlBook = null;

@@ -58,7 +58,7 @@ namespace Nordabex.Infrastructure.Excel
         /// </summary>
         public object[,] GetPageSheet(int page)
         {
-            return (object[,])((Worksheet)workBook.Worksheets[page + 1]).UsedRange.Value;
+            return ExcelReader.Grid(((Worksheet)workBook.Worksheets[page + 1]).UsedRange.Value);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Nordabex.Infrastructure.Excel
 
             for (int i = 0; i < CountPage(); i++)
             {
-                var value = (object[,])((Worksheet)workBook.Worksheets[i + 1]).UsedRange.Value;
+                var value = ExcelReader.Grid(((Worksheet)workBook.Worksheets[i + 1]).UsedRange.Value);
                 result.Add(value);
 
             }
@@ -82,8 +82,10 @@ namespace Nordabex.Infrastructure.Excel
         {
 
 
-            // Closes the workbook only; the Excel application is left running.
-            this.workBook.Close();
+            // Closes the workbook, when SetPath opened one, then quits Excel.
+            this.workBook?.Close();
+            this.excelApplication.Quit();
+            this.excelApplication.Dispose();
         }
     }
 }
