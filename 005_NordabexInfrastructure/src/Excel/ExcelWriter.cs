@@ -140,6 +140,8 @@ namespace Nordabex.Infrastructure.Excel
             {
                 oXL.Visible = false;
                 oXL.UserControl = false;
+                // No overwrite prompt in the hidden instance: SaveAs replaces an existing file.
+                oXL.DisplayAlerts = false;
                 oWB.SaveAs(Path, Type.Missing, Type.Missing, Type.Missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 oWB.Close(Type.Missing, Type.Missing, Type.Missing);
                 
@@ -149,6 +151,11 @@ namespace Nordabex.Infrastructure.Excel
             {
                 // Any failure while saving or closing is reported only as false.
                 return false;
+            }
+            finally
+            {
+                // Saved or not, the hidden Excel is ended.
+                oXL.Quit();
             }
         }
 

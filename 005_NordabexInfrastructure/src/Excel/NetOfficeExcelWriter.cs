@@ -125,7 +125,6 @@ namespace Nordabex.Infrastructure.Excel
             for (int i = 0; i < data.Count(); i++)
             {
                 string celName = this.GetCelName(row, i + 1);
-                this.workSheet.Range(celName).Value = data[i];
                 this.workSheet.Range(celName).Font.Bold = true;
                 this.workSheet.Range(celName).Font.Color = Color.Black.ToArgb();
                 this.workSheet.Range(celName).Font.Underline = true;
@@ -148,6 +147,9 @@ namespace Nordabex.Infrastructure.Excel
                     }
                     catch { }
                 }
+
+                // Set after the format, so a text column keeps the value as typed.
+                this.workSheet.Range(celName).Value = data[i];
             }
             row++;
         }
@@ -155,13 +157,20 @@ namespace Nordabex.Infrastructure.Excel
 
 
         /// <summary>
-        /// Saves, then quits Excel, so the writer cannot be used again after this call.
+        /// Saves, then quits Excel even when saving fails, so the writer cannot be used again after
+        /// this call.
         /// </summary>
         public bool Save()
         {
-            this.workBook.SaveAs(this.Path);
-            this.excelApplication.Quit();
-            this.excelApplication.Dispose();
+            try
+            {
+                this.workBook.SaveAs(this.Path);
+            }
+            finally
+            {
+                this.excelApplication.Quit();
+                this.excelApplication.Dispose();
+            }
             return true;
         }
 
