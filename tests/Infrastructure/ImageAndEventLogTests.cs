@@ -65,6 +65,9 @@ namespace Nordabex.Tests.Infrastructure
 
                 var entries = EventLogHelper.GetLog(EventLogGroup.System, EventLogLevel.Error);
                 Assert.Equal("disk failed", Assert.Single(entries).Message);
+                // Critical events have no entry type of their own: they come as Error entries.
+                entries = EventLogHelper.GetLog(EventLogGroup.System, EventLogLevel.Critical);
+                Assert.Equal("disk failed", Assert.Single(entries).Message);
             }
             finally
             {

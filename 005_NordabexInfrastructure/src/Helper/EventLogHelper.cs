@@ -8,28 +8,31 @@ namespace Nordabex.Infrastructure.Helper
     {
         /// <summary>
         /// Returns the entries of the named Windows event log whose type name equals the level
-        /// name; the enum names must match the log name and EventLogEntryType names exactly.
+        /// name; the enum names must match the log name and EventLogEntryType names exactly, save
+        /// Critical, which has no entry type: critical events come as Error entries.
         /// </summary>
         public static List<EventLogEntry> GetLog(EventLogGroup eventLogGroup, EventLogLevel eventLogLevel)
         {
             var logName = eventLogGroup.ToString();
-            var level = eventLogLevel.ToString();
+            var level = eventLogLevel == EventLogLevel.Critical ? EventLogEntryType.Error.ToString() : eventLogLevel.ToString();
             var entries = new List<EventLogEntry>();
             // Any failure, such as a missing log or lack of access, yields an empty or partial
             // list rather than an exception.
             try
             {
-                EventLog log = new EventLog(logName);
-                log.Source = ba.ca.y();
-                foreach (EventLogEntry entry in log.Entries)
+                using (EventLog log = new EventLog(logName))
                 {
-                    if (entry.EntryType.ToString() == level)
+                    log.Source = ba.ca.y();
+                    foreach (EventLogEntry entry in log.Entries)
                     {
-                        entries.Add(entry);
+                        if (entry.EntryType.ToString() == level)
+                        {
+                            entries.Add(entry);
+                        }
                     }
-                }
 
-                log.Close();
+                    log.Close();
+                }
             }
             catch (Exception)
             {
