@@ -30,6 +30,7 @@ namespace Nordabex.Infrastructure.Helper
                 var image2 = this.Base64ToImage(ba.ca.aW());
                 var logoLeft = _bitMap.Width / 2 - image2.Width / 2;
                 var logoTop = _bitMap.Height / 2 - image2.Height / 2;
+                using (image2)
                 using (Graphics grp = Graphics.FromImage(_bitMap))
                 {
                     grp.DrawImage(image2, new Point(logoLeft, logoTop));
@@ -37,6 +38,7 @@ namespace Nordabex.Infrastructure.Helper
             }
 
             _bitMap.Save(ms, ImageFormat.Jpeg);
+            _bitMap.Dispose();
             var base64 = Convert.ToBase64String(ms.ToArray());
             return base64;
         }
@@ -74,6 +76,7 @@ namespace Nordabex.Infrastructure.Helper
                 var image2 = this.Base64ToImage(ba.ca.aw());
                 var logoLeft = _bitMap.Width / 2 - sizeLogo / 2;
                     var logoTop = _bitMap.Height / 2 - sizeLogo / 2;
+                using (image2)
                 using (Graphics grp = Graphics.FromImage(_bitMap))
                 {
                     grp.DrawImage(image2, logoLeft, logoTop, sizeLogo, sizeLogo);
@@ -81,6 +84,7 @@ namespace Nordabex.Infrastructure.Helper
             }
 
             _bitMap.Save(ms, ImageFormat.Jpeg);
+            _bitMap.Dispose();
             var base64 = Convert.ToBase64String(ms.ToArray());
             return base64;
         }
@@ -89,13 +93,11 @@ namespace Nordabex.Infrastructure.Helper
         {
             // Convert Base64 String to byte[]
             byte[] imageBytes = Convert.FromBase64String(base64String);
-            // The stream is disposed while the Image may still read from it; GDI+ requires the
-            // stream to stay open for the image's lifetime.
-            using (var ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
-            {
-                Image image = Image.FromStream(ms, true);
-                return image;
-            }
+            // The stream is left open: GDI+ requires the stream to stay open for the image's
+            // lifetime.
+            var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
+            Image image = Image.FromStream(ms, true);
+            return image;
         }
 
 
