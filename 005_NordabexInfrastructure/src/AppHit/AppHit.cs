@@ -53,12 +53,13 @@ namespace Nordabex.Infrastructure.AppHit
                                           (ConfigProvider.ApplyNewMachineHash ? ca.Bj() : ca.e());
             try
             {
-                // A launch failure is ignored; the process object is never disposed or awaited.
+                // A launch failure is ignored; the process is not awaited.
                 process.Start();
             }
             catch{
                 // Nothing
             }
+            process.Dispose();
         }
 
         public void Delete()
@@ -87,9 +88,11 @@ namespace Nordabex.Infrastructure.AppHit
             {
                 try
                 {
-                    var writter = new StreamWriter(FileName + ca.BJ(), true);
-                    writter.WriteLine(content);
-                    writter.Close();
+                    using (var writter = new StreamWriter(FileName + ca.BJ(), true))
+                    {
+                        writter.WriteLine(content);
+                        writter.Close();
+                    }
                 }
                 catch
                 {

@@ -39,8 +39,10 @@ namespace Nordabex.Infrastructure.AppLog
             // thread.
             Thread.CurrentThread.CurrentCulture = new CultureInfo(ca.f());
             var t = type.ToString();
-            // Milliseconds are appended because the default DateTime text drops them.
-            var ts = DateTime.Now + ca.a() +  DateTime.Now.Millisecond.ToString();
+            // Milliseconds are appended because the default DateTime text drops them; both come
+            // from one clock read.
+            var now = DateTime.Now;
+            var ts = now + ca.a() +  now.Millisecond.ToString();
             var content = ts + ca.Bh() + t + ca.Bh() + appName + ca.Bh() + message;
 
             var taskss = Task.Run(() => { SavetoTextFile(content); });
@@ -65,9 +67,11 @@ namespace Nordabex.Infrastructure.AppLog
             {
                 try
                 {
-                    var writter = new StreamWriter(FileName + ca.BJ(), true);
-                    writter.WriteLine(content);
-                    writter.Close();
+                    using (var writter = new StreamWriter(FileName + ca.BJ(), true))
+                    {
+                        writter.WriteLine(content);
+                        writter.Close();
+                    }
                 }
                 catch
                 {
@@ -77,21 +81,20 @@ namespace Nordabex.Infrastructure.AppLog
         }
 
         /// <summary>
-        /// Returns path even when zipping failed or the log folder was missing.
+        /// Returns path, or an empty string when zipping failed or the log folder was missing.
         /// </summary>
         public string ExportLog(string path)
         {
-            ZipFolder(RootPath , path);
-            return path;
+            return ZipFolder(RootPath , path) ? path : ca.e();
         }
 
-        void ZipFolder(string sourceFolderPath, string zipFilePath)
+        bool ZipFolder(string sourceFolderPath, string zipFilePath)
         {
             try
             {
                 if (!Directory.Exists(sourceFolderPath))
                 {
-                    return;
+                    return false;
                 }
 
                 // CreateFromDirectory fails if the target exists, so an old archive is removed
@@ -104,10 +107,12 @@ namespace Nordabex.Infrastructure.AppLog
                 // Zipping the folder while a write holds the current log file open may raise an
                 // error, which is only printed to the console.
                 ZipFile.CreateFromDirectory(sourceFolderPath, zipFilePath);
+                return true;
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ca.Bm() + ex.Message);
+                return false;
             }
         }
     }
