@@ -78,6 +78,8 @@ namespace Nordabex.Infrastructure.Helper
                     // in place.
                     this.FilePath = FileDlg.FileName;
                 }
+                FileDlg.Dispose();
+                callerForm.Dispose();
             });
 
             try
@@ -163,6 +165,8 @@ namespace Nordabex.Infrastructure.Helper
                 {
                     this.FilePath = FileDlg.FileName;
                 }
+                FileDlg.Dispose();
+                callerForm.Dispose();
 
 
 
@@ -224,6 +228,8 @@ namespace Nordabex.Infrastructure.Helper
                 {
                     this.FilePath = FolderDlg.SelectedPath;
                 }
+                FolderDlg.Dispose();
+                callerForm.Dispose();
 
             });
 
@@ -302,6 +308,8 @@ namespace Nordabex.Infrastructure.Helper
                 catch (Exception)
                 {
                 }
+                printDlg.Dispose();
+                callerForm.Dispose();
             });
 
             try
