@@ -32,7 +32,8 @@ namespace Nordabex.Infrastructure
             }
             catch
             {
-
+                // The name cannot be resolved: rows carry the machine's own name.
+                HostName = Environment.MachineName;
             }
         }
         /// <summary>

@@ -52,7 +52,8 @@ namespace Nordabex.Infrastructure.Helper
                     {
                         result = (double)Math.Round(price * 4, MidpointRounding.AwayFromZero) / 4;
                     }
-                    else if(((decimal)price % 1M) < 0.5M)
+                    // The part above the floor, so a negative price rounds to its nearest too.
+                    else if(((decimal)price - (decimal)Math.Floor(price)) < 0.5M)
                     {
                         result = Math.Floor(price);
                     }
