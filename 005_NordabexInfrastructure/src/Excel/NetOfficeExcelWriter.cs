@@ -125,7 +125,6 @@ namespace Nordabex.Infrastructure.Excel
             for (int i = 0; i < data.Count(); i++)
             {
                 string celName = this.GetCelName(row, i + 1);
-                this.workSheet.Range(celName).Value = data[i];
                 this.workSheet.Range(celName).Font.Bold = true;
                 this.workSheet.Range(celName).Font.Color = Color.Black.ToArgb();
                 this.workSheet.Range(celName).Font.Underline = true;
@@ -148,6 +147,9 @@ namespace Nordabex.Infrastructure.Excel
                     }
                     catch { }
                 }
+
+                // Set after the format, so a text column keeps the value as typed.
+                this.workSheet.Range(celName).Value = data[i];
             }
             row++;
         }
@@ -155,24 +157,35 @@ namespace Nordabex.Infrastructure.Excel
 
 
         /// <summary>
-        /// Saves, then quits Excel, so the writer cannot be used again after this call.
+        /// Saves, then quits Excel even when saving fails, so the writer cannot be used again after
+        /// this call.
         /// </summary>
         public bool Save()
         {
-            this.workBook.SaveAs(this.Path);
-            this.excelApplication.Quit();
-            this.excelApplication.Dispose();
+            try
+            {
+                this.workBook.SaveAs(this.Path);
+            }
+            finally
+            {
+                this.excelApplication.Quit();
+                this.excelApplication.Dispose();
+            }
             return true;
         }
 
         /// <summary>
         /// The first argument is the row and the second is the column, whatever the names say: (3,
-        /// 2) gives "B3". Only single letters are made, so column 27 onward gives characters past
-        /// "Z".
+        /// 2) gives "B3"; column 27 onward takes two letters, as "AA".
         /// </summary>
         private string GetCelName(int col, int row)
         {
-            return Convert.ToChar(65 + row - 1).ToString() + col.ToString();
+            string letters = string.Empty;
+            for (int c = row; c > 0; c = (c - 1) / 26)
+            {
+                letters = Convert.ToChar(65 + (c - 1) % 26).ToString() + letters;
+            }
+            return letters + col.ToString();
         }
 
         /// <summary>
