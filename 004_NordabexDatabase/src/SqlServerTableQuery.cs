@@ -10,13 +10,15 @@ namespace Nordabex.Database
 {
     /// <summary>
     /// Rows of the table named like T (lower case) in the database given to SetConnection; each
-    /// Where adds a condition that WhereClauseSqlServer writes into the SELECT's WHERE.
+    /// Where adds a condition that WhereClauseSqlServer writes into the SELECT's WHERE, and the
+    /// parameters that the condition names.
     /// </summary>
     public class SqlServerTableQuery<T> : ITableQuery<T>
     {
         private string connectionString;
         private string databaseName;
         private readonly List<string> conditions = new List<string>();
+        private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
         public void SetConnection(string connectionString, string databaseName)
         {
@@ -29,7 +31,8 @@ namespace Nordabex.Database
             var query = new SqlServerTableQuery<T>();
             query.SetConnection(connectionString, databaseName);
             query.conditions.AddRange(conditions);
-            query.conditions.Add(new WhereClauseSqlServer<T>().GetWhere(predExpr));
+            foreach (var parameter in parameters) query.parameters.Add(parameter.Key, parameter.Value);
+            query.conditions.Add(new WhereClauseSqlServer<T>().GetWhere(predExpr, query.parameters));
             return query;
         }
 
@@ -50,7 +53,7 @@ namespace Nordabex.Database
             {
                 cnn.Open();
                 cnn.ChangeDatabase(databaseName);
-                rows = cnn.Query<T>(CommandText()).ToList();
+                rows = cnn.Query<T>(CommandText(), parameters).ToList();
             }
             return rows.GetEnumerator();
         }

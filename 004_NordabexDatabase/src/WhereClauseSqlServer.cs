@@ -16,12 +16,35 @@ namespace Nordabex.Database
             return (System.Text.Encoding.UTF8.GetByteCount(str) != str.Length);
         }
 
-        public string GetWhere(Expression<Func<T, bool>> predExpr)
+        /// <summary>
+        /// The WHERE text of predExpr; the items of a captured list become parameters @p0, @p1, ... added to
+        /// parameters, numbered on from the ones it holds already.
+        /// </summary>
+        public string GetWhere(Expression<Func<T, bool>> predExpr, Dictionary<string, object> parameters = null)
         {
+            this.parameters = parameters ?? new Dictionary<string, object>();
             Expression Expr = predExpr.Body;
             List<object> arrObj = new List<object>();
             CompileResult result = CompileExpr(Expr, arrObj);
-            return result.CommandText;
+            return Predicate(Expr, result);
+        }
+
+        private Dictionary<string, object> parameters;
+
+        /// <summary>
+        /// A bool column or value where SQL Server wants a condition (NOT, and, or, the whole WHERE) is compared with 1.
+        /// </summary>
+        private string Predicate(Expression expr, CompileResult result)
+        {
+            return (expr is MemberExpression || expr is ConstantExpression) && expr.Type == typeof(bool) ? "(" + result.CommandText + " = 1)" : result.CommandText;
+        }
+
+        /// <summary>
+        /// A text value's LIKE wildcards ([ % _) match only themselves; a column stays as it is.
+        /// </summary>
+        private static string LikeText(CompileResult result)
+        {
+            return result.Value is string ? result.CommandText.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]") : result.CommandText;
         }
 
         private CompileResult CompileExpr(Expression expr, List<object> queryArgs)
@@ -38,6 +61,11 @@ namespace Nordabex.Database
                 var leftr = CompileExpr(bin.Left, queryArgs);
                 var rightr = CompileExpr(bin.Right, queryArgs);
                 string text;
+                if (bin.NodeType == ExpressionType.AndAlso || bin.NodeType == ExpressionType.OrElse)
+                {
+                    leftr.CommandText = Predicate(bin.Left, leftr);
+                    rightr.CommandText = Predicate(bin.Right, rightr);
+                }
    
                 if (leftr.CommandText == "?" && leftr.Value == null)
                 {
@@ -75,7 +103,7 @@ namespace Nordabex.Database
                 }
                 return new CompileResult
                 {
-                    CommandText = "(NOT " + compileResult.CommandText + ")",
+                    CommandText = "(NOT " + Predicate(operand, compileResult) + ")",
                     Value = value
                 };
             }
@@ -106,7 +134,7 @@ namespace Nordabex.Database
                 {
                     if (call.Object != null && call.Object.Type == typeof(string))
                     {
-                        sqlCall = "(" + obj.CommandText + " like '%" + args[0].CommandText.Substring(1, args[0].CommandText.Length - 2) + "%')";
+                        sqlCall = "(" + obj.CommandText + " like ('%' + " + LikeText(args[0]) + " + '%'))";
                     }
                     else
                     {
@@ -115,27 +143,27 @@ namespace Nordabex.Database
                 }
                 else if (call.Method.Name == "StartsWith" && args.Length == 1)
                 {
-                    sqlCall = "(" + obj.CommandText + " like (" + args[0].CommandText + " + '%'))";
+                    sqlCall = "(" + obj.CommandText + " like (" + LikeText(args[0]) + " + '%'))";
                 }
                 else if (call.Method.Name == "EndsWith" && args.Length == 1)
                 {
-                    sqlCall = "(" + obj.CommandText + " like ('%' + " + args[0].CommandText + "))";
+                    sqlCall = "(" + obj.CommandText + " like ('%' + " + LikeText(args[0]) + "))";
                 }
-                else if (call.Method.Name == "Substring" && args.Length == 1)
+                else if (call.Method.Name == "Substring")
                 {
-                    sqlCall = "(" + obj.CommandText + " like ('%' + " + args[0].CommandText + " + '%'))";
+                    sqlCall = "substring(" + obj.CommandText + ", " + args[0].CommandText + " + 1, " + (args.Length == 2 ? args[1].CommandText : "datalength(" + obj.CommandText + ")") + ")";
                 }
                 else if (call.Method.Name == "Equals")
                 {
-                    sqlCall = "(" + obj.CommandText + "))";
+                    sqlCall = "(" + (obj ?? args[0]).CommandText + " = " + (obj != null ? args[0] : args[1]).CommandText + ")";
                 }
                 else if (call.Method.Name == "Compare")
                 {
-                    sqlCall = "(" + obj.CommandText + "))";
+                    sqlCall = string.Format("(CASE WHEN {0} < {1} THEN -1 WHEN {0} > {1} THEN 1 ELSE 0 END)", args[0].CommandText, args[1].CommandText);
                 }
                 else
                 {
-                    sqlCall = (call.Method.Name.ToLower()) + "(" + string.Join(",", args.Select(a => a.CommandText).ToArray()) + ")";
+                    sqlCall = (call.Method.Name == "ToUpper" || call.Method.Name == "ToLower" ? call.Method.Name.Substring(2) : call.Method.Name).ToLower() + "(" + string.Join(",", (obj != null ? new[] { obj }.Concat(args) : args).Select(a => a.CommandText).ToArray()) + ")";
                 }
                 return new CompileResult
                 {
@@ -196,8 +224,8 @@ namespace Nordabex.Database
                     }
                     catch (Exception)
                     {
-                        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                        var _newDateDefault = DateTime.Parse(_constant_default.Value.ToString());
+                        var enUs = new System.Globalization.CultureInfo("en-US");
+                        var _newDateDefault = DateTime.Parse(Convert.ToString(_constant_default.Value, enUs), enUs);
                         var _valueDateDefault = _newDateDefault.Year.ToString() + "-"
                             + _newDateDefault.Month.ToString() + "-"
                             + _newDateDefault.Day.ToString() + " "
@@ -217,7 +245,7 @@ namespace Nordabex.Database
                 {
                     return new CompileResult
                     {
-                        CommandText = _constant_default.Value.ToString(),
+                        CommandText = _constant_default.Value is Guid ? "'" + _constant_default.Value + "'" : Convert.ToString(_constant_default.Value, System.Globalization.CultureInfo.InvariantCulture),
                         Value = _constant_default.Value
                     };
                 }
@@ -240,7 +268,7 @@ namespace Nordabex.Database
                 {
                     return new CompileResult
                     {
-                        CommandText = valr.Value != null ? ConvertTo(valr.Value, ty).ToString() : null,
+                        CommandText = valr.Value != null ? CompileExpr(Expression.Constant(ConvertTo(valr.Value, ty)), queryArgs).CommandText : valr.CommandText,
                         Value = valr.Value != null ? ConvertTo(valr.Value, ty) : null
                     };
                 }
@@ -301,7 +329,8 @@ namespace Nordabex.Database
                         {
                             queryArgs.Add(a);
                             sb.Append(head);
-                            sb.Append("?");
+                            sb.Append("@p" + parameters.Count);
+                            parameters.Add("@p" + parameters.Count, a);
                             head = ",";
                         }
                         sb.Append(")");
@@ -363,8 +392,8 @@ namespace Nordabex.Database
                             }
                             catch (Exception)
                             {
-                                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                var _newDateDefault = DateTime.Parse(val.ToString());
+                                var enUs = new System.Globalization.CultureInfo("en-US");
+                                var _newDateDefault = DateTime.Parse(Convert.ToString(val, enUs), enUs);
                                 var _valueDateDefault = _newDateDefault.Year.ToString() + "-"
                                     + _newDateDefault.Month.ToString() + "-"
                                     + _newDateDefault.Day.ToString() + " "
@@ -383,7 +412,7 @@ namespace Nordabex.Database
                         {
                             return new CompileResult
                             {
-                                CommandText = val.ToString(),
+                                CommandText = val is Guid ? "'" + val + "'" : Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture),
                                 Value = val
                             };
                         }                        

@@ -31,8 +31,11 @@ namespace Nordabex.Tests.MariaDb
                 W(x => x.IsDelete == false, "([IsDelete] = 0)"),
                 W(x => x.Category == 1 && x.Unit != 2, "(([Category] = 1) and ([Unit] != 2))"),
                 W(x => x.Category == 1 || x.Unit == 2 && x.Vat == 3, "(([Category] = 1) or (([Unit] = 2) and ([Vat] = 3)))"),
-                W(x => x.Name.Contains("ab"), "([Name] like '%ab%')"),
+                W(x => x.Name.Contains("ab"), "([Name] like ('%' + 'ab' + '%'))"),
+                W(x => x.Name.Contains("5%_[a]"), "([Name] like ('%' + '5[%][_][[]a]' + '%'))"),
+                W(x => x.Name.Contains(x.Barcode), "([Name] like ('%' + [Barcode] + '%'))"),
                 W(x => x.Name.StartsWith("ab"), "([Name] like ('ab' + '%'))"),
+                W(x => x.Name.StartsWith("a_"), "([Name] like ('a[_]' + '%'))"),
                 W(x => x.Name.EndsWith("ab"), "([Name] like ('%' + 'ab'))"),
                 W(x => x.Name == null, "([Name] is null)"),
                 W(x => x.Name != null, "([Name] is not null)"),
@@ -41,6 +44,14 @@ namespace Nordabex.Tests.MariaDb
                 W(x => x.Name == quoted, "([Name] = 'O''Neil')"),
                 W(x => x.Barcode == p.Barcode, "([Barcode] = 'b1')"),
                 W(x => x.LastSaleTime > d, "([LastSaleTime] > '2024-1-5 3:4:5')"),
+                W(x => x.LastSaleTime == (DateTime?)d, "([LastSaleTime] = '2024-1-5 3:4:5')"),
+                W(x => x.Name.Equals("a"), "([Name] = 'a')"),
+                W(x => string.Equals(x.Name, "a"), "([Name] = 'a')"),
+                W(x => string.Compare(x.Name, "b") > 0, "((CASE WHEN [Name] < 'b' THEN -1 WHEN [Name] > 'b' THEN 1 ELSE 0 END) > 0)"),
+                W(x => x.Name.ToUpper() == "AB", "(upper([Name]) = 'AB')"),
+                W(x => x.IsRecipe, "([IsRecipe] = 1)"),
+                W(x => !x.IsDelete, "(NOT ([IsDelete] = 1))"),
+                W(x => x.IsRecipe || !x.IsDelete && x.Category == 1, "(([IsRecipe] = 1) or ((NOT ([IsDelete] = 1)) and ([Category] = 1)))"),
             };
         }
 
@@ -57,23 +68,35 @@ namespace Nordabex.Tests.MariaDb
             var some = (SqlServerTableQuery<Product>)all.Where(x => x.Category == 2).Where(x => x.Name.StartsWith("a"));
             Assert.Equal("SELECT * FROM product", all.CommandText());
             Assert.Equal("SELECT * FROM product WHERE ([Category] = 2) AND ([Name] like ('a' + '%'))", some.CommandText());
+
+            // The items of a captured list are parameters, numbered on across the Where calls.
+            var ids = new List<int> { 4, 7 };
+            var names = new List<string> { "a" };
+            var listed = (SqlServerTableQuery<Product>)all.Where(x => ids.Contains(x.Category)).Where(x => names.Contains(x.Name));
+            Assert.Equal("SELECT * FROM product WHERE ([Category] in (@p0,@p1)) AND ([Name] in (@p2))", listed.CommandText());
+            var values = new Dictionary<string, object> { { "@p0", 1 } };
+            Assert.Equal("([Unit] in (@p1,@p2))", new WhereClauseSqlServer<Product>().GetWhere(x => ids.Contains(x.Unit), values));
+            Assert.Equal(new object[] { 1, 4, 7 }, values.Values);
         }
 
         [Theory]
         [InlineData("th-TH")]
+        [InlineData("de-DE")]
         [InlineData("custom")]
-        public void GetWhere_DateTextIsCultureFree_AndFallsBackToEnUs(string culture)
+        public void GetWhere_DateAndNumberTextIsCultureFree_AndDatesFallBackToEnUs(string culture)
         {
             var keep = Thread.CurrentThread.CurrentCulture;
             var c = (CultureInfo)CultureInfo.InvariantCulture.Clone();
             c.DateTimeFormat.ShortDatePattern = "yyyyMMdd";
             c.DateTimeFormat.LongTimePattern = "HHmmss";
             var d = new DateTime(2024, 11, 5, 13, 4, 5);
+            var half = 1.5;
             try
             {
                 Thread.CurrentThread.CurrentCulture = culture == "custom" ? c : new CultureInfo(culture);
                 Assert.Equal("([LastSaleTime] = '2024-11-5 13:4:5')", new WhereClauseSqlServer<Product>().GetWhere(x => x.LastSaleTime == d));
-                if (culture == "custom") Assert.Equal("en-US", Thread.CurrentThread.CurrentCulture.Name);
+                Assert.Equal("(([RetailPrice] = 0.25) or ([Cost] = 1.5))", new WhereClauseSqlServer<Product>().GetWhere(x => x.RetailPrice == 0.25 || x.Cost == half));
+                if (culture == "custom") Assert.Same(c, Thread.CurrentThread.CurrentCulture);
             }
             finally
             {
