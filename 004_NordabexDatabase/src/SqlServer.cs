@@ -119,8 +119,8 @@ namespace Nordabex.Database
             var type = typeof(T);
             string table_name = type.Name.ToLower();
             PropertyInfo[] properties = type.GetProperties();
-            string sql_createTable = "CREATE TABLE " + table_name + " (" + "\r\n" +
-                            table_name + "Id INT NOT NULL UNIQUE  PRIMARY KEY IDENTITY, " + "\r\n";
+            string sql_createTable = "IF OBJECT_ID('" + table_name + "', 'U') IS NULL CREATE TABLE " + table_name + " (" + "\r\n" +
+                            (properties.Any(p => IsPK(p) || IsAutoInc(p)) ? "" : table_name + "Id INT NOT NULL UNIQUE  PRIMARY KEY IDENTITY, " + "\r\n");
             //วน properties สร้าง table ทั้งหมด
             foreach (var p in properties)
             {
@@ -180,6 +180,7 @@ namespace Nordabex.Database
             try
             {
                 conn.Open();
+                conn.ChangeDatabase(this.databaseName);
                 SqlCommand _command = conn.CreateCommand();
                 _command.CommandText = sql_createTable;
                 _command.ExecuteNonQuery();
@@ -269,6 +270,7 @@ namespace Nordabex.Database
                     try
                     {
                         conn.Open();
+                        conn.ChangeDatabase(this.databaseName);
                         SqlCommand _command_y = conn.CreateCommand();
                         _command_y.CommandText = sql_newcol;
                         _command_y.ExecuteNonQuery();
@@ -278,7 +280,7 @@ namespace Nordabex.Database
                     catch (Exception ex)
                     {
                         SqlServerStatus.ExceptionStatus(ex, sql_newcol);
-
+                        conn.Close();
                     }
                 }
             }
@@ -324,8 +326,8 @@ namespace Nordabex.Database
                                 /*
                                  * ถ้า error ให้ใช้ collture us-en เพราะบางเครื่องใช้ collture de
                                  */
-                                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                DateTime dateValue = DateTime.Parse(value.ToString());
+                                var enUs = new System.Globalization.CultureInfo("en-US");
+                                DateTime dateValue = DateTime.Parse(Convert.ToString(value, enUs), enUs);
                                 var datetimeString = dateValue.Year + "-" + dateValue.Month + "-" + dateValue.Day + " " + dateValue.Hour + ":" + dateValue.Minute + ":" + dateValue.Second;
 
                                 where = " WHERE (" + key + "='" + datetimeString + "') ";
@@ -344,6 +346,7 @@ namespace Nordabex.Database
                 }
             }
 
+            if (where == "") return false;
             string sql_delete = "DELETE FROM " + owner_name.ToLower() + " " + where;
 
             var conn = new SqlConnection(this.stringConnect);
@@ -351,6 +354,7 @@ namespace Nordabex.Database
             try
             {
                 conn.Open();
+                conn.ChangeDatabase(this.databaseName);
                 SqlCommand _command = conn.CreateCommand();
                 _command.CommandText = sql_delete;
                 _command.ExecuteNonQuery();
@@ -373,6 +377,7 @@ namespace Nordabex.Database
             try
             {
                 conn.Open();
+                conn.ChangeDatabase(this.databaseName);
                 SqlCommand _command = conn.CreateCommand();
                 _command.CommandText = sql_deleteAllRow;
                 _command.ExecuteNonQuery();
@@ -380,6 +385,7 @@ namespace Nordabex.Database
             catch (Exception ex)
             {
                 SqlServerStatus.ExceptionStatus(ex, sql_deleteAllRow);
+                return false;
             }
             finally
             {
@@ -390,6 +396,7 @@ namespace Nordabex.Database
             try
             {
                 conn.Open();
+                conn.ChangeDatabase(this.databaseName);
                 SqlCommand _command = conn.CreateCommand();
                 _command.CommandText = sql_resetRowId;
                 _command.ExecuteNonQuery();
@@ -403,7 +410,7 @@ namespace Nordabex.Database
                 conn.Close();
             }
 
-            return false;
+            return true;
         }
         /// <summary>
         /// SQL Update
@@ -451,8 +458,8 @@ namespace Nordabex.Database
                                 /*
                                  * ถ้า error ให้ใช้ collture us-en เพราะบางเครื่องใช้ collture de
                                  */
-                                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                DateTime dateValue = DateTime.Parse(value.ToString());
+                                var enUs = new System.Globalization.CultureInfo("en-US");
+                                DateTime dateValue = DateTime.Parse(Convert.ToString(value, enUs), enUs);
                                 var datetimeString = dateValue.Year + "-" + dateValue.Month + "-" + dateValue.Day + " " + dateValue.Hour + ":" + dateValue.Minute + ":" + dateValue.Second;
 
                                 where = " WHERE (" + key + "='" + datetimeString + "') ";
@@ -482,7 +489,7 @@ namespace Nordabex.Database
                         case nameof(String):
                             if (value == null)
                             {
-                                value_update += "\t" + key + "='''' ";
+                                value_update += "\t" + key + "='' ";
                             }
                             else
                             {
@@ -518,8 +525,8 @@ namespace Nordabex.Database
                                 /*
                                  * ถ้า error ให้ใช้ collture us-en เพราะบางเครื่องใช้ collture de
                                  */
-                                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                DateTime dateValue = DateTime.Parse(value.ToString());
+                                var enUs = new System.Globalization.CultureInfo("en-US");
+                                DateTime dateValue = DateTime.Parse(Convert.ToString(value, enUs), enUs);
                                 if (dateValue == DateTime.MinValue)
                                 {
                                     value_update += "\t" + key + "=''";
@@ -536,12 +543,13 @@ namespace Nordabex.Database
                             break;
 
                         default:
-                            value_update += "\t" + key + "=" + value.ToString();
+                            value_update += "\t" + key + "=" + Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                             break;
                     }
                 }
             }
 
+            if (where == "") return false;
             string sql_update = "UPDATE " + owner_name.ToLower() + " SET " + value_update + " " + where;
 
             var conn = new SqlConnection(this.stringConnect);
@@ -549,6 +557,7 @@ namespace Nordabex.Database
             try
             {
                 conn.Open();
+                conn.ChangeDatabase(this.databaseName);
                 SqlCommand _command = conn.CreateCommand();
                 _command.CommandText = sql_update;
                 _command.ExecuteNonQuery();
@@ -633,8 +642,8 @@ namespace Nordabex.Database
                                 /*
                                  * ถ้า error ให้ใช้ collture us-en เพราะบางเครื่องใช้ collture de
                                  */
-                                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                DateTime dateValue = DateTime.Parse(value.ToString());
+                                var enUs = new System.Globalization.CultureInfo("en-US");
+                                DateTime dateValue = DateTime.Parse(Convert.ToString(value, enUs), enUs);
                                 if (dateValue == DateTime.MinValue)
                                 {
                                     values += "null";
@@ -655,11 +664,11 @@ namespace Nordabex.Database
                         case nameof(Double):
                             if (Double.IsInfinity((Double)value) || Double.IsNegativeInfinity((Double)value))
                             {
-                                values += "1.7976931348623157E+308";
+                                values += (Double)value > 0 ? "1.7976931348623157E+308" : "-1.7976931348623157E+308";
                             }
                             else
                             {
-                                values += value.ToString();
+                                values += Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                             }
 
                             break;
@@ -677,6 +686,7 @@ namespace Nordabex.Database
             try
             {
                 conn.Open();
+                conn.ChangeDatabase(this.databaseName);
                 SqlCommand _command = conn.CreateCommand();
                 _command.CommandText = sql_insert;
                 _command.ExecuteNonQuery();
@@ -726,7 +736,7 @@ namespace Nordabex.Database
                         var value = p.GetValue(obj);
                         if (isAutoInc)
                         {
-                            if (int.Parse(value.ToString()) != 0)
+                            if (containRowId)
                             {
                                 if (values != "") values += ",";
                                 values += value.ToString();
@@ -767,8 +777,8 @@ namespace Nordabex.Database
                                         /*
                                          * ถ้า error ให้ใช้ collture us-en เพราะบางเครื่องใช้ collture de
                                          */
-                                        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                        DateTime dateValue = DateTime.Parse(value.ToString());
+                                        var enUs = new System.Globalization.CultureInfo("en-US");
+                                        DateTime dateValue = DateTime.Parse(Convert.ToString(value, enUs), enUs);
                                         if (dateValue == DateTime.MinValue)
                                         {
                                             values += "null";
@@ -786,11 +796,11 @@ namespace Nordabex.Database
                                 case nameof(Double):
                                     if (Double.IsInfinity((Double)value) || Double.IsNegativeInfinity((Double)value))
                                     {
-                                        values += "1.7976931348623157E+308";
+                                        values += (Double)value > 0 ? "1.7976931348623157E+308" : "-1.7976931348623157E+308";
                                     }
                                     else
                                     {
-                                        values += value.ToString();
+                                        values += Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                                     }
 
                                     break;
@@ -963,8 +973,8 @@ namespace Nordabex.Database
                                 /*
                                  * ถ้า error ให้ใช้ collture us-en เพราะบางเครื่องใช้ collture de
                                  */
-                                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                                DateTime dateValue = DateTime.Parse(value.ToString());
+                                var enUs = new System.Globalization.CultureInfo("en-US");
+                                DateTime dateValue = DateTime.Parse(Convert.ToString(value, enUs), enUs);
                                 if (dateValue == DateTime.MinValue)
                                 {
                                     values += "null";
@@ -980,7 +990,7 @@ namespace Nordabex.Database
                             #endregion
                             break;
                         default:
-                            values += value.ToString();
+                            values += Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                             break;
 
                     }

@@ -1,9 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Linq.Expressions;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
+using Fleck;
+using Newtonsoft.Json;
+using Nordabex.Api;
 using Nordabex.Database;
+using Nordabex.Database.Model;
 using Nordabex.Database.Table;
 using Xunit;
 
@@ -101,6 +108,63 @@ namespace Nordabex.Tests.MariaDb
             finally
             {
                 Thread.CurrentThread.CurrentCulture = keep;
+            }
+        }
+    }
+
+    /// <summary>
+    /// No SQL Server here: a named-pipe server name fails at once under Mono, and each command then sends its SQL
+    /// with the error to the status clients; this runs alone with MysqlErrorTests, which use those clients too.
+    /// </summary>
+    [Collection("mysql-status")]
+    public class SqlServerCommandTests
+    {
+        private class Client : IWebSocketConnection
+        {
+            public readonly List<string> Sql = new List<string>();
+            public Action OnOpen { get; set; }
+            public Action OnClose { get; set; }
+            public Action<string> OnMessage { get; set; }
+
+            public void Send(string message)
+            {
+                var text = JsonConvert.DeserializeObject<SocketMessage>(message).Message;
+                Sql.Add(Regex.Replace(text.Substring(text.IndexOf(" \n ") + 3), @"\s+", " ").Trim());
+            }
+        }
+
+        [Fact]
+        public void Commands_WriteValidTSql_AndADeleteWithoutKeyIsNotSent()
+        {
+            var sockets = typeof(WebSocket).GetField("allSockets", BindingFlags.NonPublic | BindingFlags.Instance);
+            var keep = sockets.GetValue(WebSocket.Instance);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            var client = new Client();
+            var at = new DateTime(2024, 1, 5, 3, 4, 5);
+            try
+            {
+                sockets.SetValue(WebSocket.Instance, new List<IWebSocketConnection> { client });
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                var db = new SqlServer("np:none", "u", "p", "shop");
+                client.Sql.Clear();
+                db.CreateTable<Counter>();
+                db.Insert(new Counter { Name = "a", Amount = 1.5, At = at });
+                db.Update(new Counter { Id = 2, Amount = 0.5, At = at });
+                db.InsertAll(new[] { new Batch { Id = 3, Text = "a" }, new Batch { Text = "b" } });
+                var deleted = db.Delete(new Wide { Big = 1 });
+                Assert.Equal(new[]
+                {
+                    "IF OBJECT_ID('counter', 'U') IS NULL CREATE TABLE counter ( Id int IDENTITY NOT NULL PRIMARY KEY , Name NVARCHAR(200) , Amount decimal(38,2) , Done int , At DATETIME )",
+                    "INSERT INTO counter ( Name , Amount , Done , At ) VALUES ('a',1.5,0,'2024-1-5 3:4:5')",
+                    "UPDATE counter SET Name='' , Amount=0.5, Done=0, At='2024-1-5 3:4:5' WHERE (Id=2)",
+                    "SET IDENTITY_INSERT Batch ON INSERT INTO batch ( Id , Text ) VALUES (3,'a') ,(0,'b')",
+                }, client.Sql);
+                Assert.False(deleted);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                sockets.SetValue(WebSocket.Instance, keep);
             }
         }
     }
