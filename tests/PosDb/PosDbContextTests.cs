@@ -48,6 +48,27 @@ namespace Nordabex.Tests.PosDbTests
         }
 
         [Fact]
+        public void ThreadsStartingAtOnceEachKeepTheirOwnConnection()
+        {
+            TestDb.Sqlite();
+            for (int round = 0; round < 20; round++)
+            {
+                var start = new Barrier(64);
+                var kept = new bool[64];
+                var threads = Enumerable.Range(0, 64).Select(i => new Thread(() =>
+                {
+                    start.SignalAndWait();
+                    var first = Connection();
+                    kept[i] = ReferenceEquals(first, Connection());
+                    db.Dispose(Thread.CurrentThread.ManagedThreadId);
+                })).ToList();
+                threads.ForEach(t => t.Start());
+                threads.ForEach(t => t.Join());
+                Assert.All(kept, Assert.True);
+            }
+        }
+
+        [Fact]
         public void DisposeClosesOnlyThatThreadsConnection()
         {
             TestDb.Sqlite();

@@ -77,18 +77,21 @@ namespace Nordabex.Database.DbContext
                 // A thread-pool thread that is reused later gets the same cached connection under
                 // its id.
                 var index = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                if (this.openedThreadDbContext.ContainsKey(index))
+                lock (this.openedThreadDbContext)
                 {
-                    return this.openedThreadDbContext[index].dbContext;
-                }
-                else
-                {
-                    DbContext context = new DbContext(providerName, connectionString);
-                    // The retry policy is set once, when the connection is created, and cached
-                    // connections keep it.
-                    context.RetryPolicy = new Retry(3);
-                    this.openedThreadDbContext.Add(index, new DbContextThread { dbContext = context, ThreadId = index});
-                    return context;
+                    if (this.openedThreadDbContext.ContainsKey(index))
+                    {
+                        return this.openedThreadDbContext[index].dbContext;
+                    }
+                    else
+                    {
+                        DbContext context = new DbContext(providerName, connectionString);
+                        // The retry policy is set once, when the connection is created, and cached
+                        // connections keep it.
+                        context.RetryPolicy = new Retry(3);
+                        this.openedThreadDbContext.Add(index, new DbContextThread { dbContext = context, ThreadId = index});
+                        return context;
+                    }
                 }
             }
             catch (Exception)
@@ -250,11 +253,14 @@ namespace Nordabex.Database.DbContext
         /// </summary>
         public void Dispose(int id)
         {
-            if (this.openedThreadDbContext.ContainsKey(id))
+            lock (this.openedThreadDbContext)
             {
-                this.openedThreadDbContext[id].dbContext.Close();
-                this.openedThreadDbContext[id].dbContext.Dispose();
-                this.openedThreadDbContext.Remove(id);
+                if (this.openedThreadDbContext.ContainsKey(id))
+                {
+                    this.openedThreadDbContext[id].dbContext.Close();
+                    this.openedThreadDbContext[id].dbContext.Dispose();
+                    this.openedThreadDbContext.Remove(id);
+                }
             }
         }
 
@@ -267,12 +273,15 @@ namespace Nordabex.Database.DbContext
             {              
                 // Every cached connection is dropped, so later calls on any thread open fresh
                 // ones.
-                foreach(var context in this.openedThreadDbContext)
+                lock (this.openedThreadDbContext)
                 {
-                    context.Value.dbContext.Dispose();
-                    context.Value.dbContext.Close();
+                    foreach(var context in this.openedThreadDbContext)
+                    {
+                        context.Value.dbContext.Dispose();
+                        context.Value.dbContext.Close();
+                    }
+                    this.openedThreadDbContext.Clear();
                 }
-                this.openedThreadDbContext.Clear();
                 // Sqlite truncate shiftworkcashtransaction
                 PosDb.Instance.Query("delete from shiftworkcashtransaction");
                 // Payment rows are cleared together with the cash transactions.
