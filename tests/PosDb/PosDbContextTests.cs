@@ -13,6 +13,14 @@ using Xunit;
 
 namespace Nordabex.Tests.PosDbTests
 {
+    [LinqToDB.Mapping.Table("ticket")]
+    public class Ticket : IEntity
+    {
+        [LinqToDB.Mapping.Column(IsIdentity = true, SkipOnInsert = true, IsPrimaryKey = true)] public int Id { get; set; }
+        [LinqToDB.Mapping.Column] public string Note { get; set; }
+        [LinqToDB.Mapping.Column] public DateTime? Paid { get; set; }
+    }
+
     [Collection("PosDb")]
     public class PosDbContextTests
     {
@@ -66,6 +74,25 @@ namespace Nordabex.Tests.PosDbTests
                 threads.ForEach(t => t.Join());
                 Assert.All(kept, Assert.True);
             }
+        }
+
+        [Fact]
+        public void WritesReportAFailure_AndStoreNullNullableValues()
+        {
+            TestDb.Sqlite();
+            Connection().RetryPolicy = null; // no pauses between retries: the connection takes it when it opens again
+            Connection().Close();
+            var paid = new[] { new Ticket { Id = 1, Note = "a", Paid = DateTime.Today } };
+            Assert.False(db.InsertAll(paid));
+            Assert.False(db.Update(paid[0]));
+            Assert.False(db.UpdateAll(paid));
+            Assert.False(db.Update((IEnumerable<Ticket>)paid));
+
+            PosDb.Instance.Query("CREATE TABLE ticket(Id INTEGER PRIMARY KEY AUTOINCREMENT, Note TEXT, Paid TEXT)");
+            Assert.Equal("1", db.Insert(new Ticket()).ToString());
+            Assert.True(db.InsertAll(new[] { new Ticket { Id = 2 } }));
+            Assert.True(db.Update(new Ticket { Id = 1 }));
+            Assert.Equal(new[] { ("", (DateTime?)null), ("", null) }, db.Table<Ticket>().OrderBy(x => x.Id).ToList().Select(x => (x.Note, x.Paid)));
         }
 
         [Fact]

@@ -118,14 +118,14 @@ namespace Nordabex.Database.DbContext
         }
         /// <summary>
         /// Uses reflection over all public properties, including inherited ones, and sets each null
-        /// value to string.Empty.
+        /// string to string.Empty.
         /// </summary>
         private void ReplaceNullValue(Object data)
         {
             var propertyList = data.GetType().GetProperties();
             foreach (var property in propertyList)
             {
-                if (property.GetValue(data) == null)
+                if (property.PropertyType == typeof(string) && property.GetValue(data) == null)
                 {
                     property.SetValue(data, string.Empty);
                 }
@@ -165,7 +165,7 @@ namespace Nordabex.Database.DbContext
                 var identity = query.MappingSchema.GetEntityDescriptor(typeof(T), null).Columns.FirstOrDefault(c => c.IsIdentity);
                 query.BulkCopy(new BulkCopyOptions { KeepIdentity = identity != null && data.Any(x => Convert.ToInt64(identity.GetProviderValue(x)) != 0) }, data);
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -180,7 +180,7 @@ namespace Nordabex.Database.DbContext
                 query.CommandTimeout = 3000;
                 query.Update(data);
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -199,7 +199,7 @@ namespace Nordabex.Database.DbContext
                     query.Update(item);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -214,7 +214,7 @@ namespace Nordabex.Database.DbContext
                     query.Update(item);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
         /// <summary>
