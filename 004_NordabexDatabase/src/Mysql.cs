@@ -51,6 +51,10 @@ namespace Nordabex.Database
             {
                 return false;
             } 
+            finally
+            {
+                cnn.Close();
+            }
         }
         String stringConnect = SqlText.DefaultConnectionString();
         String databaseName = SqlText.DefaultDatabaseName();
@@ -258,6 +262,10 @@ namespace Nordabex.Database
                     {
                         MysqlStatus.ExceptionStatus(w);
                     }
+                    finally
+                    {
+                        cnn.Close();
+                    }
                 }
             }
             return true;
@@ -298,9 +306,9 @@ namespace Nordabex.Database
                         }
                         catch
                         {
-                            Thread.CurrentThread.CurrentCulture = new CultureInfo(SqlText.FallbackCulture());
+                            CultureInfo culture = new CultureInfo(SqlText.FallbackCulture());
 
-                            DateTime dateTime = DateTime.Parse(value.ToString());
+                            DateTime dateTime = DateTime.Parse(Convert.ToString(value, culture), culture);
                             String dateString = dateTime.Year.ToString() + SqlText.DateSeparator() + dateTime.Month.ToString() + SqlText.DateSeparator() + dateTime.Day.ToString() + SqlText.DateTimeSeparator() + dateTime.Hour.ToString() + SqlText.TimeSeparator() + dateTime.Minute.ToString() + SqlText.TimeSeparator() + dateTime.Second.ToString();
 
                             where = SqlText.ConditionPrefix() + title + SqlText.AssignQuoted() + dateString + SqlText.QuotedClauseEnd();
@@ -314,7 +322,7 @@ namespace Nordabex.Database
                     }
                     else
                     {
-                        where = SqlText.ConditionPrefix() + title + SqlText.AssignOperator() + value.ToString() + SqlText.ClauseEnd();
+                        where = SqlText.ConditionPrefix() + title + SqlText.AssignOperator() + Convert.ToString(value, CultureInfo.InvariantCulture) + SqlText.ClauseEnd();
                     }
                     
                 }
@@ -334,6 +342,7 @@ namespace Nordabex.Database
                 catch (Exception w)
                 {
                     MysqlStatus.ExceptionStatus(w);
+                    return false;
                 }
                 finally
                 {
@@ -362,6 +371,7 @@ namespace Nordabex.Database
             catch (Exception w)
             {
                 MysqlStatus.ExceptionStatus(w);
+                return false;
             }
             finally
             {
@@ -386,7 +396,7 @@ namespace Nordabex.Database
                 cnn.Close();
             }
 
-            return false;
+            return true;
         }
         public Boolean Update(Object data)
         {
@@ -431,9 +441,9 @@ namespace Nordabex.Database
                         }
                         catch
                         {
-                            Thread.CurrentThread.CurrentCulture = new CultureInfo(SqlText.FallbackCulture());
+                            CultureInfo culture = new CultureInfo(SqlText.FallbackCulture());
 
-                            DateTime dateTime = DateTime.Parse(value.ToString());
+                            DateTime dateTime = DateTime.Parse(Convert.ToString(value, culture), culture);
                             String dateString = dateTime.Year.ToString() + SqlText.DateSeparator() + dateTime.Month.ToString() + SqlText.DateSeparator() + dateTime.Day.ToString() + SqlText.DateTimeSeparator() + dateTime.Hour.ToString() + SqlText.TimeSeparator() + dateTime.Minute.ToString() + SqlText.TimeSeparator() + dateTime.Second.ToString();
 
                             where = SqlText.ConditionPrefix() + title + SqlText.AssignQuoted() + dateString + SqlText.QuotedClauseEnd();
@@ -445,7 +455,7 @@ namespace Nordabex.Database
                     }
                     else
                     {
-                        where = SqlText.ConditionPrefix() + title + SqlText.AssignOperator() + value.ToString() + SqlText.ClauseEnd();
+                        where = SqlText.ConditionPrefix() + title + SqlText.AssignOperator() + Convert.ToString(value, CultureInfo.InvariantCulture) + SqlText.ClauseEnd();
                     }
                     
                 }
@@ -488,9 +498,9 @@ namespace Nordabex.Database
                         }
                         catch
                         {
-                            Thread.CurrentThread.CurrentCulture = new CultureInfo(SqlText.FallbackCulture());
+                            CultureInfo culture = new CultureInfo(SqlText.FallbackCulture());
 
-                            DateTime dateTime = DateTime.Parse(value.ToString());
+                            DateTime dateTime = DateTime.Parse(Convert.ToString(value, culture), culture);
                             String dateString = dateTime.Year.ToString() + SqlText.DateSeparator() + dateTime.Month.ToString() + SqlText.DateSeparator() + dateTime.Day.ToString() + SqlText.DateTimeSeparator() + dateTime.Hour.ToString() + SqlText.TimeSeparator() + dateTime.Minute.ToString() + SqlText.TimeSeparator() + dateTime.Second.ToString();
                             setForMysql += SqlText.NameQuote() + title + SqlText.AssignQuoted() + dateString + SqlText.ValueQuote();
                         }
@@ -499,7 +509,7 @@ namespace Nordabex.Database
                     }
                     else
                     {
-                        setForMysql += SqlText.NameQuote() + title + SqlText.AssignOperator() + value.ToString();
+                        setForMysql += SqlText.NameQuote() + title + SqlText.AssignOperator() + Convert.ToString(value, CultureInfo.InvariantCulture);
                     }
                 }
 
@@ -521,6 +531,7 @@ namespace Nordabex.Database
             {
                 
                 MysqlStatus.ExceptionStatus(w);
+                return false;
             }
             finally
             {
@@ -592,16 +603,16 @@ namespace Nordabex.Database
                     }
                     catch
                     {
-                        Thread.CurrentThread.CurrentCulture = new CultureInfo(SqlText.FallbackCulture());
+                        CultureInfo culture = new CultureInfo(SqlText.FallbackCulture());
 
-                        DateTime dateTime = DateTime.Parse(value.ToString());
+                        DateTime dateTime = DateTime.Parse(Convert.ToString(value, culture), culture);
                         String dateString = dateTime.Year.ToString() + SqlText.DateSeparator() + dateTime.Month.ToString() + SqlText.DateSeparator() + dateTime.Day.ToString() + SqlText.DateTimeSeparator() + dateTime.Hour.ToString() + SqlText.TimeSeparator() + dateTime.Minute.ToString() + SqlText.TimeSeparator() + dateTime.Second.ToString();
                         propsValue += SqlText.ValueQuote() + dateString + SqlText.ValueQuote();
                     }
                 }
                 else
                 {
-                    propsValue += value.ToString();
+                    propsValue += Convert.ToString(value, CultureInfo.InvariantCulture);
                 }
             }
             string query =  SqlText.InsertPrefix()+ tableName.ToLower()  + SqlText.InsertColumnsInfix() + propsName + SqlText.InsertValuesInfix()  + propsValue + SqlText.ClauseEnd()  ;
@@ -619,6 +630,11 @@ namespace Nordabex.Database
             catch(Exception w)
             {
                 MysqlStatus.ExceptionStatus(w);
+                return false;
+            }
+            finally
+            {
+                cnn.Close();
             }
             return true;
             
@@ -697,16 +713,16 @@ namespace Nordabex.Database
                                 }
                                 catch
                                 {
-                                    Thread.CurrentThread.CurrentCulture = new CultureInfo(SqlText.FallbackCulture());
+                                    CultureInfo culture = new CultureInfo(SqlText.FallbackCulture());
 
-                                    DateTime dateTime = DateTime.Parse(value.ToString());
+                                    DateTime dateTime = DateTime.Parse(Convert.ToString(value, culture), culture);
                                     String dateString = dateTime.Year.ToString() + SqlText.DateSeparator() + dateTime.Month.ToString() + SqlText.DateSeparator() + dateTime.Day.ToString() + SqlText.DateTimeSeparator() + dateTime.Hour.ToString() + SqlText.TimeSeparator() + dateTime.Minute.ToString() + SqlText.TimeSeparator() + dateTime.Second.ToString();
                                     propsValue += SqlText.ValueQuote() + dateString + SqlText.ValueQuote();
                                 }
                             }
                             else
                             {
-                                propsValue += value.ToString();
+                                propsValue += Convert.ToString(value, CultureInfo.InvariantCulture);
                             }
                         }
 
@@ -834,16 +850,16 @@ namespace Nordabex.Database
                     }
                     catch
                     {
-                        Thread.CurrentThread.CurrentCulture = new CultureInfo(SqlText.FallbackCulture());
+                        CultureInfo culture = new CultureInfo(SqlText.FallbackCulture());
 
-                        DateTime dateTime = DateTime.Parse(value.ToString());
+                        DateTime dateTime = DateTime.Parse(Convert.ToString(value, culture), culture);
                         String dateString = dateTime.Year.ToString() + SqlText.DateSeparator() + dateTime.Month.ToString() + SqlText.DateSeparator() + dateTime.Day.ToString() + SqlText.DateTimeSeparator() + dateTime.Hour.ToString() + SqlText.TimeSeparator() + dateTime.Minute.ToString() + SqlText.TimeSeparator() + dateTime.Second.ToString();
                         propsValue += SqlText.ValueQuote() + dateString + SqlText.ValueQuote();
                     }
                 }
                 else
                 {
-                    propsValue += value.ToString();
+                    propsValue += Convert.ToString(value, CultureInfo.InvariantCulture);
                 }
             }
 

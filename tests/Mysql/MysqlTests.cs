@@ -163,7 +163,7 @@ namespace Nordabex.Tests.MariaDb
             Db.CreateTable<Counter>();
             Db.Insert(new Counter { Name = "a" });
             Db.Insert(new Counter { Name = "b" });
-            Db.DeleteAll<Counter>();
+            Assert.True(Db.DeleteAll<Counter>());
             Assert.Empty(Db.Table<Counter>());
             Db.Insert(new Counter { Name = "c" });
             Assert.Equal(1, Db.Table<Counter>().Single().Id);
@@ -258,6 +258,25 @@ namespace Nordabex.Tests.MariaDb
             Assert.Equal(list.Select(r => r.Id), Db.Table<Batch>().ToList().Select(x => x.Id).OrderBy(i => i));
         }
 
+        [Fact]
+        public void Numbers_AreWrittenWithAPointUnderACommaCulture()
+        {
+            var keep = Thread.CurrentThread.CurrentCulture;
+            Db.CreateTable<Kinds>();
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Db.Insert(new Kinds { Id = 1, Amount = 2.5 });
+                Db.InsertAll(new[] { new Kinds { Id = 2, Amount = 0.25 }, new Kinds { Id = 3, Amount = 1.75 } });
+                Db.Update(new Kinds { Id = 2, Amount = 3.5 });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = keep;
+            }
+            Assert.Equal(new[] { 2.5, 3.5, 1.75 }, Db.QueryWithResult<double>("SELECT Amount FROM kinds ORDER BY Id"));
+        }
+
         [Theory]
         [InlineData("")]
         [InlineData("th-TH")]
@@ -276,7 +295,7 @@ namespace Nordabex.Tests.MariaDb
                 var code = "d-" + culture;
                 Db.Insert(new Stamp { Code = code, At = at.AddDays(-1) });
                 Db.Update(new Stamp { Code = code, At = at });
-                if (culture == "custom") Assert.Equal("en-US", Thread.CurrentThread.CurrentCulture.Name);
+                if (culture == "custom") Assert.Same(c, Thread.CurrentThread.CurrentCulture);
                 Assert.Equal(at, Db.Table<Stamp>().First(x => x.Code == code).At);
             }
             finally
@@ -296,15 +315,32 @@ namespace Nordabex.Tests.MariaDb
     [Collection("mysql-status")]
     public class MysqlErrorTests
     {
-        [Fact]
-        public void TestConnection_TrueForTheUser_FalseForAWrongPassword_AndAFailedQueryGivesNull()
+        public MysqlErrorTests()
         {
             var sockets = typeof(WebSocket).GetField("allSockets", BindingFlags.NonPublic | BindingFlags.Instance);
             if (sockets.GetValue(WebSocket.Instance) == null) sockets.SetValue(WebSocket.Instance, Activator.CreateInstance(sockets.FieldType));
+        }
+
+        [Fact]
+        public void TestConnection_TrueForTheUser_FalseForAWrongPassword_AndAFailedQueryGivesNull()
+        {
             var db = new global::Nordabex.Database.Mysql(MysqlFixture.Host, MysqlFixture.User, MysqlFixture.Pwd, MysqlFixture.NewName());
             Assert.True(db.TestConnection());
             Assert.Null(db.QueryWithResult<Memo>("SELECT * FROM no_such_table"));
             Assert.False(new global::Nordabex.Database.Mysql(MysqlFixture.Host, MysqlFixture.User, "wrong").TestConnection());
+        }
+
+        [Fact]
+        public void InsertUpdateAndDelete_ReturnFalseWhenTheStatementFails()
+        {
+            using (var fx = new MysqlFixture())
+            {
+                fx.Db.CreateTable<Memo>();
+                Assert.True(fx.Db.Insert(new Memo { Key = "k" }));
+                Assert.False(fx.Db.Insert(new Memo { Key = "k" }));
+                Assert.False(fx.Db.Update(new KeyStr { Key = "k" }));
+                Assert.False(fx.Db.Delete(new Wide()));
+            }
         }
     }
 }
