@@ -69,21 +69,26 @@ namespace Nordabex.Database.CacheData
         /// </summary>
         public void SyncData()
         {
-            // True only while the tables below are being replaced. An exception from Restore
-            // leaves it set.
+            // True only while the tables below are being replaced; it is reset also when a
+            // Restore throws.
             OnSyncingData = true;
 
-            Restore<Product>();
-            Restore<ProductTierPrice>();
-            Restore<ProductAttribute>();
-            Restore<ProductCategory>();
-            Restore<ProductUnit>();
-            Restore<Promotion>();
-            Restore<PromotionProduct>();
-            Restore<ShortMenuProduct>();
-            Restore<MemberTitle>();
-
-            OnSyncingData = false;
+            try
+            {
+                Restore<Product>();
+                Restore<ProductTierPrice>();
+                Restore<ProductAttribute>();
+                Restore<ProductCategory>();
+                Restore<ProductUnit>();
+                Restore<Promotion>();
+                Restore<PromotionProduct>();
+                Restore<ShortMenuProduct>();
+                Restore<MemberTitle>();
+            }
+            finally
+            {
+                OnSyncingData = false;
+            }
         }
 
         /// <summary>
@@ -97,12 +102,15 @@ namespace Nordabex.Database.CacheData
 
         private void Restore<T>() where T : class, new()
         {
-            // The table is emptied before the fetch. Until the insert finishes, queries see no
-            // rows, and a failing fetch leaves it empty.
-            sqliteConnect.DeleteAll<T>();
+            // The rows are fetched first and the table is replaced in one transaction, so a
+            // failing fetch or insert keeps the previous rows.
             var listData = PosDb.Instance.Table<T>(false).ToList();
-            // Rows sharing a primary key replace each other, so only the last one stays.
-            sqliteConnect.InsertOrReplaceAll(listData);
+            sqliteConnect.RunInTransaction(() =>
+            {
+                sqliteConnect.DeleteAll<T>();
+                // Rows sharing a primary key replace each other, so only the last one stays.
+                sqliteConnect.InsertOrReplaceAll(listData);
+            });
         }
 
         #endregion

@@ -26,19 +26,21 @@ namespace Nordabex.Api
                 socket.OnOpen = () =>
                 {
                     Console.WriteLine(fa.gf.FE());
-                    allSockets.Add(socket);
+                    lock (allSockets) allSockets.Add(socket);
                 };
                 socket.OnClose = () =>
                 {
                     Console.WriteLine(fa.gf.Fe());
-                    allSockets.Remove(socket);
+                    lock (allSockets) allSockets.Remove(socket);
                 };
                 socket.OnMessage = message =>
                 {
                     // Iterates a copy, so a client that closes mid-broadcast and removes itself
                     // from allSockets does not break the loop. The sender also gets its own
                     // message back.
-                    allSockets.ToList().ForEach(s => s.Send(fa.gf.FF() + message));
+                    List<IWebSocketConnection> sockets;
+                    lock (allSockets) sockets = allSockets.ToList();
+                    sockets.ForEach(s => s.Send(fa.gf.FF() + message));
                 };
             });
         }
@@ -49,7 +51,9 @@ namespace Nordabex.Api
         public void Send(SocketMessage data)
         {
             var jsonString = JsonConvert.SerializeObject(data);
-            allSockets.ToList().ForEach(s => s.Send(jsonString));
+            List<IWebSocketConnection> sockets;
+            lock (allSockets) sockets = allSockets.ToList();
+            sockets.ForEach(s => s.Send(jsonString));
         }
 
         public void Dispose()
