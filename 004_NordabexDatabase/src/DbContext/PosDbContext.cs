@@ -77,18 +77,21 @@ namespace Nordabex.Database.DbContext
                 // A thread-pool thread that is reused later gets the same cached connection under
                 // its id.
                 var index = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                if (this.openedThreadDbContext.ContainsKey(index))
+                lock (this.openedThreadDbContext)
                 {
-                    return this.openedThreadDbContext[index].dbContext;
-                }
-                else
-                {
-                    DbContext context = new DbContext(providerName, connectionString);
-                    // The retry policy is set once, when the connection is created, and cached
-                    // connections keep it.
-                    context.RetryPolicy = new Retry(3);
-                    this.openedThreadDbContext.Add(index, new DbContextThread { dbContext = context, ThreadId = index});
-                    return context;
+                    if (this.openedThreadDbContext.ContainsKey(index))
+                    {
+                        return this.openedThreadDbContext[index].dbContext;
+                    }
+                    else
+                    {
+                        DbContext context = new DbContext(providerName, connectionString);
+                        // The retry policy is set once, when the connection is created, and cached
+                        // connections keep it.
+                        context.RetryPolicy = new Retry(3);
+                        this.openedThreadDbContext.Add(index, new DbContextThread { dbContext = context, ThreadId = index});
+                        return context;
+                    }
                 }
             }
             catch (Exception)
@@ -115,14 +118,14 @@ namespace Nordabex.Database.DbContext
         }
         /// <summary>
         /// Uses reflection over all public properties, including inherited ones, and sets each null
-        /// value to string.Empty.
+        /// string to string.Empty.
         /// </summary>
         private void ReplaceNullValue(Object data)
         {
             var propertyList = data.GetType().GetProperties();
             foreach (var property in propertyList)
             {
-                if (property.GetValue(data) == null)
+                if (property.PropertyType == typeof(string) && property.GetValue(data) == null)
                 {
                     property.SetValue(data, string.Empty);
                 }
@@ -162,7 +165,7 @@ namespace Nordabex.Database.DbContext
                 var identity = query.MappingSchema.GetEntityDescriptor(typeof(T), null).Columns.FirstOrDefault(c => c.IsIdentity);
                 query.BulkCopy(new BulkCopyOptions { KeepIdentity = identity != null && data.Any(x => Convert.ToInt64(identity.GetProviderValue(x)) != 0) }, data);
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -177,7 +180,7 @@ namespace Nordabex.Database.DbContext
                 query.CommandTimeout = 3000;
                 query.Update(data);
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -196,7 +199,7 @@ namespace Nordabex.Database.DbContext
                     query.Update(item);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -211,7 +214,7 @@ namespace Nordabex.Database.DbContext
                     query.Update(item);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
         /// <summary>
@@ -250,11 +253,14 @@ namespace Nordabex.Database.DbContext
         /// </summary>
         public void Dispose(int id)
         {
-            if (this.openedThreadDbContext.ContainsKey(id))
+            lock (this.openedThreadDbContext)
             {
-                this.openedThreadDbContext[id].dbContext.Close();
-                this.openedThreadDbContext[id].dbContext.Dispose();
-                this.openedThreadDbContext.Remove(id);
+                if (this.openedThreadDbContext.ContainsKey(id))
+                {
+                    this.openedThreadDbContext[id].dbContext.Close();
+                    this.openedThreadDbContext[id].dbContext.Dispose();
+                    this.openedThreadDbContext.Remove(id);
+                }
             }
         }
 
@@ -267,12 +273,15 @@ namespace Nordabex.Database.DbContext
             {              
                 // Every cached connection is dropped, so later calls on any thread open fresh
                 // ones.
-                foreach(var context in this.openedThreadDbContext)
+                lock (this.openedThreadDbContext)
                 {
-                    context.Value.dbContext.Dispose();
-                    context.Value.dbContext.Close();
+                    foreach(var context in this.openedThreadDbContext)
+                    {
+                        context.Value.dbContext.Dispose();
+                        context.Value.dbContext.Close();
+                    }
+                    this.openedThreadDbContext.Clear();
                 }
-                this.openedThreadDbContext.Clear();
                 // Sqlite truncate shiftworkcashtransaction
                 PosDb.Instance.Query("delete from shiftworkcashtransaction");
                 // Payment rows are cleared together with the cash transactions.
