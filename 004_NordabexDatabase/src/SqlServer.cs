@@ -362,6 +362,7 @@ namespace Nordabex.Database
             catch (Exception ex)
             {
                 SqlServerStatus.ExceptionStatus(ex, sql_delete);
+                return false;
             }
             finally
             {
@@ -565,6 +566,7 @@ namespace Nordabex.Database
             catch (Exception ex)
             {
                 SqlServerStatus.ExceptionStatus(ex, sql_update);
+                return false;
             }
             finally
             {
@@ -695,6 +697,8 @@ namespace Nordabex.Database
             catch (Exception ex)
             {
                 SqlServerStatus.ExceptionStatus(ex, sql_insert);
+                conn.Close();
+                return false;
             }
             return true;
         }

@@ -134,7 +134,7 @@ namespace Nordabex.Tests.MariaDb
         }
 
         [Fact]
-        public void Commands_WriteValidTSql_AndADeleteWithoutKeyIsNotSent()
+        public void Commands_WriteValidTSql_AndAFailedOrKeylessCommandReturnsFalse()
         {
             var sockets = typeof(WebSocket).GetField("allSockets", BindingFlags.NonPublic | BindingFlags.Instance);
             var keep = sockets.GetValue(WebSocket.Instance);
@@ -148,8 +148,8 @@ namespace Nordabex.Tests.MariaDb
                 var db = new SqlServer("np:none", "u", "p", "shop");
                 client.Sql.Clear();
                 db.CreateTable<Counter>();
-                db.Insert(new Counter { Name = "a", Amount = 1.5, At = at });
-                db.Update(new Counter { Id = 2, Amount = 0.5, At = at });
+                var inserted = db.Insert(new Counter { Name = "a", Amount = 1.5, At = at });
+                var updated = db.Update(new Counter { Id = 2, Amount = 0.5, At = at });
                 db.InsertAll(new[] { new Batch { Id = 3, Text = "a" }, new Batch { Text = "b" } });
                 var deleted = db.Delete(new Wide { Big = 1 });
                 Assert.Equal(new[]
@@ -160,6 +160,8 @@ namespace Nordabex.Tests.MariaDb
                     "SET IDENTITY_INSERT Batch ON INSERT INTO batch ( Id , Text ) VALUES (3,'a') ,(0,'b')",
                 }, client.Sql);
                 Assert.False(deleted);
+                Assert.False(inserted);   // a failed command is no success
+                Assert.False(updated);
             }
             finally
             {
