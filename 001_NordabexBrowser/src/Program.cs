@@ -1,5 +1,4 @@
 using CefSharp.BrowserSubprocess;
-using System.Collections.Generic;
 
 namespace Nordabex.Browser
 {
@@ -11,9 +10,7 @@ namespace Nordabex.Browser
             SubProcess.EnableHighDPISupport();
 
             // Process exit code is whatever the browser subprocess runner returns.
-            var exitcode = new WcfBrowserSubprocessExecutable().Main((IEnumerable<string>)args);
-
-            return exitcode;
+            return new WcfBrowserSubprocessExecutable().Main(args);
         }
     }
 }
