@@ -17,17 +17,15 @@ namespace NordaBex.Starter
         static void Main()
         {
             var root = new Root.RootManagement();
-            ///--------Create Random Name Pipe
             Configprovider.PipName = RandomString(20);
 
-            ///---------Start Pip Service
-            var StartPipSever = new PipeServer();
+            var pipeServer = new PipeServer();
 
             var start = new StartProcress();
             root.Read();
             start.Start(root.getCurentPath());
 
-            StartPipSever.Listen(Configprovider.PipName);
+            pipeServer.Listen(Configprovider.PipName);
 
 
 

@@ -10,13 +10,12 @@ namespace NordaBex.Starter
 
         public void Start(string path)
         {
-            ///---------Start Process--------///   
-            var Pscrip = Configprovider.PipName;
+            var pipeName = Configprovider.PipName;
             var Product = Configprovider.ProductBase.ToString();
             var process = new Process();
             process.EnableRaisingEvents = true;
             process.StartInfo.FileName = path + "\\Nordabex.App.exe";
-            process.StartInfo.Arguments = "-Nordabex.App " + Pscrip + " Hash "+ Product+"";
+            process.StartInfo.Arguments = "-Nordabex.App " + pipeName + " Hash "+ Product;
             try
             {
                 process.Start();
