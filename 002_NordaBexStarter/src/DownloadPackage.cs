@@ -21,9 +21,9 @@ namespace NordaBex.Starter
 
         }
 
-        public System.ComponentModel.AsyncCompletedEventHandler DownloadFileCompleted(string filename)
+        public AsyncCompletedEventHandler DownloadFileCompleted(string filename)
         {
-            Action<object, AsyncCompletedEventArgs> a = (sender, e) =>
+            return (sender, e) =>
             {
                 if (e.Error != null)
                     return;
@@ -31,8 +31,6 @@ namespace NordaBex.Starter
                 var extract = new ExtractPackage();
                 extract.Extract(View);
             };
-
-            return new AsyncCompletedEventHandler(a.Invoke);
         }
 
    
