@@ -48,7 +48,7 @@ namespace NordaBex.Starter.Pips
 
 
                 var buffer = new byte[100000000];
-                pipeServer.Read(buffer, 0, 100000000);
+                pipeServer.Read(buffer, 0, buffer.Length);
 
 
 
@@ -57,9 +57,9 @@ namespace NordaBex.Starter.Pips
                 try
                 {
 
-                    var me = JsonConvert.DeserializeObject<UpdateModel>(result);
+                    var update = JsonConvert.DeserializeObject<UpdateModel>(result);
                     var down = new DownloadPackage();
-                    down.LoadCurentVersion(me);
+                    down.LoadCurentVersion(update);
                 }
                 catch
                 {
@@ -67,7 +67,6 @@ namespace NordaBex.Starter.Pips
                 }
 
                 pipeServer.Close();
-                pipeServer = null;
                 pipeServer = new NamedPipeServerStream(_pipeName, PipeDirection.In, NamedPipeServerStream.MaxAllowedServerInstances, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
                 pipeServer.BeginWaitForConnection(WaitForConnectionCallBack, pipeServer);
 
