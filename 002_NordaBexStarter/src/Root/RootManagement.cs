@@ -26,11 +26,11 @@ namespace NordaBex.Starter.Root
         void createRootFile()
         {
             _root = new Root();
-            var List = new List<Dir>();
-            List.Add(new Dir() { Path = "X", Version = "0.0.0", IsCache = false, IsCreate = true });
-            List.Add(new Dir() { Path = "Y", Version = "", IsCache = false, IsCreate = false });
-            List.Add(new Dir() { Path = "Z", Version = "", IsCache = false, IsCreate = false });
-            _root.dir = List;
+            var dirs = new List<Dir>();
+            dirs.Add(new Dir() { Path = "X", Version = "0.0.0", IsCache = false, IsCreate = true });
+            dirs.Add(new Dir() { Path = "Y", Version = "", IsCache = false, IsCreate = false });
+            dirs.Add(new Dir() { Path = "Z", Version = "", IsCache = false, IsCreate = false });
+            _root.dir = dirs;
             _root.CurentVersion = "0.0.0";
             write();
         }
@@ -75,17 +75,17 @@ namespace NordaBex.Starter.Root
 
         bool IsCreatePath(string path)
         {
-            bool IsCache;
+            bool isCreate;
             try
             {
                 if (_root.dir.Where(x => x.Path == path).First().IsCache) return false;
-                IsCache = _root.dir.Where(x => x.Path == path).First().IsCreate;
+                isCreate = _root.dir.Where(x => x.Path == path).First().IsCreate;
             }
             catch (Exception)
             {
-                IsCache = false;
+                isCreate = false;
             }
-            return IsCache;
+            return isCreate;
         }
         void SetCache()
         {
@@ -98,21 +98,21 @@ namespace NordaBex.Starter.Root
             {
                 Read();
                 SetCache();
-                var getCurentPath = this.getCurentPath();
+                var curentPath = getCurentPath();
 
-                if (getCurentPath == "X" && IsCreatePath("Z"))
+                if (curentPath == "X" && IsCreatePath("Z"))
                 {
                     _root.CurentVersion = _root.dir.Where(x => x.Path == "Z").First().Version;
                     write();
                     return true;
                 }
-                if (getCurentPath == "Y" && IsCreatePath("X"))
+                if (curentPath == "Y" && IsCreatePath("X"))
                 {
                     _root.CurentVersion = _root.dir.Where(x => x.Path == "X").First().Version;
                     write();
                     return true;
                 }
-                if (getCurentPath == "Z" && IsCreatePath("Y"))
+                if (curentPath == "Z" && IsCreatePath("Y"))
                 {
                     _root.CurentVersion = _root.dir.Where(x => x.Path == "Y").First().Version;
                     write();
