@@ -22,9 +22,9 @@ namespace Nordabex.App.Windows
         #endregion      
         public MainDisplay()
         {
-            // Folder of the executable; the custom scheme serves files from here only.
+            // Folder of the executable; the custom scheme serves files from here only, and the cache
+            // folder and the browser helper lie under it.
             var rootPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            var devPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             try
             {
                 if (ConfigProvider.Status == StartType.Posterminal)
@@ -33,14 +33,13 @@ namespace Nordabex.App.Windows
                     {
                         // Only the Posterminal start keeps a cache folder; the other branch uses
                         // CefSharp defaults.
-                        var chromepath = devPath + TerminalConstant.DllPath;
                         var settings = new CefSettings
                         {
-                            CachePath = chromepath,
+                            CachePath = rootPath + TerminalConstant.DllPath,
                         };
                         settings.DisableGpuAcceleration();
                         settings.SetOffScreenRenderingBestPerformanceArgs();
-                        settings.BrowserSubprocessPath = devPath + "\\x86\\CefSharp.BrowserSubprocess.exe";
+                        settings.BrowserSubprocessPath = rootPath + "\\x86\\CefSharp.BrowserSubprocess.exe";
                         try
                         {
                             // A failed scheme registration is ignored; the page then loads only
@@ -69,7 +68,7 @@ namespace Nordabex.App.Windows
                     var settings = new CefSettings();
                     settings.DisableGpuAcceleration();
                     settings.SetOffScreenRenderingBestPerformanceArgs();
-                    settings.BrowserSubprocessPath = devPath + "\\x86\\CefSharp.BrowserSubprocess.exe";
+                    settings.BrowserSubprocessPath = rootPath + "\\x86\\CefSharp.BrowserSubprocess.exe";
                     try
                     {
                         settings.RegisterScheme(new CefCustomScheme
@@ -106,7 +105,6 @@ namespace Nordabex.App.Windows
                 throw new Exception(PublicStatics.MainBrowserError);
             }
         }
-        ///Ui events
         #region UI events
         private void WebBrowser_LoadError(object sender, LoadErrorEventArgs e)
         {
@@ -118,11 +116,11 @@ namespace Nordabex.App.Windows
         /// </summary>
         private void MainDisplay_Resize(object sender, EventArgs e)
         {
-           var Updateform = (Form)sender;
+           var form = (Form)sender;
                 Container.Size = new System.Drawing.Size
                 {
-                   Height = (int)Updateform.ClientSize.Height + 2,
-                   Width = Updateform.Bounds.Width-13
+                   Height = form.ClientSize.Height + 2,
+                   Width = form.Bounds.Width-13
 
                 };
         }
