@@ -133,7 +133,6 @@ namespace Nordabex.App.Windows
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                //call web socket stop method;
                 Api.WebSocket.Instance.Send(new SocketMessage() { Chanel = HttpHeaderKey.XHeaderAppName, Message = HttpHeaderKey.Appclosechanel, Sender = HttpHeaderKey.XHeaderAppName });
                 e.Cancel = true;
             }
@@ -141,28 +140,28 @@ namespace Nordabex.App.Windows
         public void InstallVC()
         {
             string ProgramFilepath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + HttpHeaderKey.VcExeFile;
-            Process Si = new Process()
+            Process installer = new Process()
             {
                 StartInfo = { Arguments = "/s", FileName = ProgramFilepath + "\\vcredist_x86.exe", WindowStyle = ProcessWindowStyle.Minimized },
                 EnableRaisingEvents = true
             };
-            Si.Start();
-            Si.Exited += Si_Exited;
+            installer.Start();
+            installer.Exited += Installer_Exited;
         }
       
         #endregion
         #region Chrome kiosk
         public void RunGoogleChrome(string url)
         {
-            Process P = new Process()
+            Process chrome = new Process()
             {
                 StartInfo = { FileName = @"chrome.exe", Arguments = "--kiosk " + url, WindowStyle = ProcessWindowStyle.Maximized },
                 EnableRaisingEvents = true
             };
-            P.Start();
-            P.Exited += P_Exited;  
+            chrome.Start();
+            chrome.Exited += Chrome_Exited;  
         }
-        private void P_Exited(object sender, EventArgs e)
+        private void Chrome_Exited(object sender, EventArgs e)
         {
         }
         #endregion
@@ -171,7 +170,7 @@ namespace Nordabex.App.Windows
         /// Runs when the runtime installer exits. Uploads pending AppHit data and closes the
         /// socket, then ends this process.
         /// </summary>
-        private void Si_Exited(object sender, EventArgs e)
+        private void Installer_Exited(object sender, EventArgs e)
         {
             try
             {
