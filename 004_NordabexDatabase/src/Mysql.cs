@@ -34,9 +34,7 @@ namespace Nordabex.Database
     {
         public Boolean CreateDb() 
         {
-            String connectionString = null;
-            connectionString = stringConnect;
-            MySqlConnection cnn = new MySqlConnection(connectionString);
+            MySqlConnection cnn = new MySqlConnection(stringConnect);
             MySqlCommand cmd = null;
             try
             {
