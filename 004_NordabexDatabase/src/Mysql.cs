@@ -86,10 +86,10 @@ namespace Nordabex.Database
                 
                 return true;
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
                 
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
         }
@@ -168,9 +168,9 @@ namespace Nordabex.Database
                     cnn.Close();
                     return true;
                 }
-                catch (Exception w)
+                catch (Exception ex)
                 {
-                    MysqlStatus.ExceptionStatus(w);
+                    MysqlStatus.ExceptionStatus(ex);
                     return false;
                 }
             }
@@ -256,9 +256,9 @@ namespace Nordabex.Database
                         columns.Close();
 
                     }
-                    catch (Exception w)
+                    catch (Exception ex)
                     {
-                        MysqlStatus.ExceptionStatus(w);
+                        MysqlStatus.ExceptionStatus(ex);
                     }
                     finally
                     {
@@ -337,9 +337,9 @@ namespace Nordabex.Database
                     cmd.CommandText = query;
                     cmd.ExecuteNonQuery();
                 }
-                catch (Exception w)
+                catch (Exception ex)
                 {
-                    MysqlStatus.ExceptionStatus(w);
+                    MysqlStatus.ExceptionStatus(ex);
                     return false;
                 }
                 finally
@@ -366,9 +366,9 @@ namespace Nordabex.Database
                 cmd.CommandText = queryForColums;
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
             finally
@@ -525,10 +525,10 @@ namespace Nordabex.Database
                 cmd.CommandText = query;
                 cmd.ExecuteNonQuery();
             }
-            catch(Exception w)
+            catch(Exception ex)
             {
                 
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
             finally
@@ -625,9 +625,9 @@ namespace Nordabex.Database
                 cmd.ExecuteNonQuery();
                 cnn.Close();
             }
-            catch(Exception w)
+            catch(Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
             finally
@@ -758,9 +758,9 @@ namespace Nordabex.Database
                 cmd.ExecuteNonQuery();
                 return;
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return;
             }
             finally
@@ -782,9 +782,9 @@ namespace Nordabex.Database
                 cnn.Close();
                 return query;
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return null;
             }
             finally
