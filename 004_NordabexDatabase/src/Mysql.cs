@@ -355,7 +355,7 @@ namespace Nordabex.Database
             Type type = typeof(T);
             String tableName = type.Name.ToLower();
             
-            string queryForColums = String.Format(SqlText.DeleteAllFormat(), tableName);
+            string deleteQuery = String.Format(SqlText.DeleteAllFormat(), tableName);
             
             MySqlConnection cnn = new MySqlConnection(stringConnect);
             try
@@ -363,7 +363,7 @@ namespace Nordabex.Database
                 cnn.Open();
                 cnn.ChangeDatabase(databaseName);
                 MySqlCommand cmd = cnn.CreateCommand();
-                cmd.CommandText = queryForColums;
+                cmd.CommandText = deleteQuery;
                 cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
