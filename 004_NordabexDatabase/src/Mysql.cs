@@ -565,8 +565,8 @@ namespace Nordabex.Database
                 propsName += SqlText.NameQuote() + title + SqlText.NameQuote();
                 if (Autoinc)
                 {
-                    Boolean pk = int.Parse(value.ToString()) != 0;
-                    if (pk)
+                    Boolean hasId = int.Parse(value.ToString()) != 0;
+                    if (hasId)
                     {
                         
                         propsValue += value.ToString();
@@ -676,8 +676,8 @@ namespace Nordabex.Database
 
                             if (Autoinc)
                             {
-                                Boolean pk = int.Parse(value.ToString()) != 0;
-                                if (pk)
+                                Boolean hasId = int.Parse(value.ToString()) != 0;
+                                if (hasId)
                                 {
                                     
                                     propsValue += value.ToString();
