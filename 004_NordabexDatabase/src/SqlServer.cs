@@ -889,7 +889,6 @@ namespace Nordabex.Database
         /// </summary>
         private bool IsContainId(IEnumerable objects)
         {
-            bool containRowId = false;
             foreach (var obj in objects)
             {
                 foreach (PropertyInfo p in obj.GetType().GetProperties())
@@ -906,7 +905,7 @@ namespace Nordabex.Database
                     }
                 }
             }
-            return containRowId;
+            return false;
         }
 
         private string createAllInertHeader(Object data, bool insertWithId = false)
