@@ -1000,8 +1000,7 @@ namespace Nordabex.Database
                 }
             }
 
-            string sql_insert = (containRowId ? insertWithRowId : "") + "INSERT INTO " + owner_name.ToLower() + " (" + keys + ") VALUES (" + values + ") ";
-            return sql_insert;
+            return (containRowId ? insertWithRowId : "") + "INSERT INTO " + owner_name.ToLower() + " (" + keys + ") VALUES (" + values + ") ";
         }
         #endregion
         public bool Dispose()
