@@ -260,7 +260,7 @@ namespace Nordabex.Database
                 {
                     return new CompileResult
                     {
-                        CommandText = valr.CommandText != null ? valr.CommandText : null,
+                        CommandText = valr.CommandText,
                         Value = valr.Value != null ? ConvertTo(valr.Value, ty) : null
                     };
                 }
