@@ -34,9 +34,7 @@ namespace Nordabex.Database
     {
         public Boolean CreateDb() 
         {
-            String connectionString = null;
-            connectionString = stringConnect;
-            MySqlConnection cnn = new MySqlConnection(connectionString);
+            MySqlConnection cnn = new MySqlConnection(stringConnect);
             MySqlCommand cmd = null;
             try
             {
@@ -88,10 +86,10 @@ namespace Nordabex.Database
                 
                 return true;
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
                 
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
         }
@@ -170,9 +168,9 @@ namespace Nordabex.Database
                     cnn.Close();
                     return true;
                 }
-                catch (Exception w)
+                catch (Exception ex)
                 {
-                    MysqlStatus.ExceptionStatus(w);
+                    MysqlStatus.ExceptionStatus(ex);
                     return false;
                 }
             }
@@ -258,9 +256,9 @@ namespace Nordabex.Database
                         columns.Close();
 
                     }
-                    catch (Exception w)
+                    catch (Exception ex)
                     {
-                        MysqlStatus.ExceptionStatus(w);
+                        MysqlStatus.ExceptionStatus(ex);
                     }
                     finally
                     {
@@ -339,9 +337,9 @@ namespace Nordabex.Database
                     cmd.CommandText = query;
                     cmd.ExecuteNonQuery();
                 }
-                catch (Exception w)
+                catch (Exception ex)
                 {
-                    MysqlStatus.ExceptionStatus(w);
+                    MysqlStatus.ExceptionStatus(ex);
                     return false;
                 }
                 finally
@@ -357,7 +355,7 @@ namespace Nordabex.Database
             Type type = typeof(T);
             String tableName = type.Name.ToLower();
             
-            string queryForColums = String.Format(SqlText.DeleteAllFormat(), tableName);
+            string deleteQuery = String.Format(SqlText.DeleteAllFormat(), tableName);
             
             MySqlConnection cnn = new MySqlConnection(stringConnect);
             try
@@ -365,12 +363,12 @@ namespace Nordabex.Database
                 cnn.Open();
                 cnn.ChangeDatabase(databaseName);
                 MySqlCommand cmd = cnn.CreateCommand();
-                cmd.CommandText = queryForColums;
+                cmd.CommandText = deleteQuery;
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
             finally
@@ -527,10 +525,10 @@ namespace Nordabex.Database
                 cmd.CommandText = query;
                 cmd.ExecuteNonQuery();
             }
-            catch(Exception w)
+            catch(Exception ex)
             {
                 
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
             finally
@@ -567,8 +565,8 @@ namespace Nordabex.Database
                 propsName += SqlText.NameQuote() + title + SqlText.NameQuote();
                 if (Autoinc)
                 {
-                    Boolean pk = int.Parse(value.ToString()) != 0;
-                    if (pk)
+                    Boolean hasId = int.Parse(value.ToString()) != 0;
+                    if (hasId)
                     {
                         
                         propsValue += value.ToString();
@@ -627,9 +625,9 @@ namespace Nordabex.Database
                 cmd.ExecuteNonQuery();
                 cnn.Close();
             }
-            catch(Exception w)
+            catch(Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return false;
             }
             finally
@@ -678,8 +676,8 @@ namespace Nordabex.Database
 
                             if (Autoinc)
                             {
-                                Boolean pk = int.Parse(value.ToString()) != 0;
-                                if (pk)
+                                Boolean hasId = int.Parse(value.ToString()) != 0;
+                                if (hasId)
                                 {
                                     
                                     propsValue += value.ToString();
@@ -760,9 +758,9 @@ namespace Nordabex.Database
                 cmd.ExecuteNonQuery();
                 return;
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return;
             }
             finally
@@ -784,9 +782,9 @@ namespace Nordabex.Database
                 cnn.Close();
                 return query;
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
-                MysqlStatus.ExceptionStatus(w);
+                MysqlStatus.ExceptionStatus(ex);
                 return null;
             }
             finally
