@@ -175,17 +175,17 @@ namespace Nordabex.Infrastructure.Excel
         }
 
         /// <summary>
-        /// The first argument is the row and the second is the column, whatever the names say: (3,
+        /// The first argument is the row and the second is the column: (3,
         /// 2) gives "B3"; column 27 onward takes two letters, as "AA".
         /// </summary>
-        private string GetCelName(int col, int row)
+        private string GetCelName(int row, int col)
         {
             string letters = string.Empty;
-            for (int c = row; c > 0; c = (c - 1) / 26)
+            for (int c = col; c > 0; c = (c - 1) / 26)
             {
                 letters = Convert.ToChar(65 + (c - 1) % 26).ToString() + letters;
             }
-            return letters + col.ToString();
+            return letters + row.ToString();
         }
 
         /// <summary>
