@@ -34,11 +34,11 @@ namespace Nordabex.Infrastructure.Excel
             // Throws if the sheet has no first row.
             var cells = sheet.GetRow(0).Cells;
             var lastRow = sheet.LastRowNum+1;
-            var row = cells.Count();
+            var columnCount = cells.Count();
 
-            var data = Array.CreateInstance(typeof(object),new int[] {lastRow,row},new int[]{1,1});
+            var data = Array.CreateInstance(typeof(object),new int[] {lastRow,columnCount},new int[]{1,1});
             // Cells past the width of the first row are dropped.
-            var lastCountCol = row + 1;
+            var lastCountCol = columnCount + 1;
 
 
             try
