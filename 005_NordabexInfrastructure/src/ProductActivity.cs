@@ -112,9 +112,9 @@ namespace Nordabex.Infrastructure
                 }
                 if (oldData.Unit != newData.Unit)
                 {
-                    var oldCat = PosDb.Instance.Table<ProductUnit>().FirstOrDefault(w => w.Id == oldData.Unit);
-                    var newCat = PosDb.Instance.Table<ProductUnit>().FirstOrDefault(w => w.Id == newData.Unit);
-                    Log(ProductActivityType.Unit, oldData.Barcode, oldCat == null ? string.Empty : oldCat.Name, newCat == null ? string.Empty : newCat.Name, page, entityId, warehouseId);
+                    var oldUnit = PosDb.Instance.Table<ProductUnit>().FirstOrDefault(w => w.Id == oldData.Unit);
+                    var newUnit = PosDb.Instance.Table<ProductUnit>().FirstOrDefault(w => w.Id == newData.Unit);
+                    Log(ProductActivityType.Unit, oldData.Barcode, oldUnit == null ? string.Empty : oldUnit.Name, newUnit == null ? string.Empty : newUnit.Name, page, entityId, warehouseId);
                 }
                 if (oldData.ProductType != newData.ProductType)
                 {
