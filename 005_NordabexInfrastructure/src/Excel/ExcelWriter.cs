@@ -46,7 +46,7 @@ namespace Nordabex.Infrastructure.Excel
 
             for (int i = 0; i < header.Count(); i++)
             {
-                oSheet.Cells[row, i + 1] = (string)header[i];
+                oSheet.Cells[row, i + 1] = header[i];
                 // Width follows the header text plus 8 characters, e.g. "Total" gives a column
                 // width of 13.
                 oSheet.Cells[row, i + 1].ColumnWidth = header[i].Length + 8;
@@ -63,7 +63,7 @@ namespace Nordabex.Infrastructure.Excel
 
             for (int i = 0; i < header.Count(); i++)
             {
-                oSheet.Cells[row, i + 1] = (string)header[i].Text;
+                oSheet.Cells[row, i + 1] = header[i].Text;
                 // A width of 0 keeps the default column width.
                 if (header[i].Width != 0)
                 {
@@ -124,7 +124,7 @@ namespace Nordabex.Infrastructure.Excel
 
             for (int i = 0; i < data.Count(); i++)
             {
-                oSheet.Cells[row, i + 1] = (string)data[i];
+                oSheet.Cells[row, i + 1] = data[i];
                 oSheet.Cells[row, i + 1].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                 oSheet.Cells[row, i + 1].Font.Bold = true;
 

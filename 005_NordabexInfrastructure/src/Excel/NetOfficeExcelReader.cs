@@ -50,7 +50,7 @@ namespace Nordabex.Infrastructure.Excel
 
         public int CountPage()
         {
-            return (int)workBook.Worksheets.Count;
+            return workBook.Worksheets.Count;
         }
 
         /// <summary>
