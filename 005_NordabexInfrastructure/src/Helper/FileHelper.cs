@@ -12,7 +12,7 @@ namespace Nordabex.Infrastructure.Helper
         public static string FormatSize(long bytes)
         {
             int counter = 0;
-            decimal number = (decimal)bytes;
+            decimal number = bytes;
             // Rounding means 1000 bytes already move up a unit: 1000/1024 rounds to 1.
             while (Math.Round(number / 1024) >= 1)
             {

@@ -30,7 +30,7 @@ namespace Nordabex.Infrastructure.Helper
                     if (priceRoundingMethod == 0)
                     {
                         // 10.10 × 4 = 40.4, ceiling 41, / 4 = 10.25.
-                        result = (double)Math.Ceiling(price * 4) / 4;
+                        result = Math.Ceiling(price * 4) / 4;
                     }
                     else
                     {
@@ -40,7 +40,7 @@ namespace Nordabex.Infrastructure.Helper
                 case 2:
                     if (priceRoundingMethod == 0)
                     {
-                        result = (double)Math.Floor(price * 4) / 4;
+                        result = Math.Floor(price * 4) / 4;
                     }
                     else
                     {
@@ -50,7 +50,7 @@ namespace Nordabex.Infrastructure.Helper
                 case 3:
                     if (priceRoundingMethod == 0)
                     {
-                        result = (double)Math.Round(price * 4, MidpointRounding.AwayFromZero) / 4;
+                        result = Math.Round(price * 4, MidpointRounding.AwayFromZero) / 4;
                     }
                     // The part above the floor, so a negative price rounds to its nearest too.
                     else if(((decimal)price - (decimal)Math.Floor(price)) < 0.5M)
