@@ -10,8 +10,7 @@ namespace Nordabex.Infrastructure.Helper
     {
         public static System.Drawing.Image GetLocalImage(string location)
         {
-            var result = System.Drawing.Image.FromFile(location);
-            return result;
+            return System.Drawing.Image.FromFile(location);
         }
 
         /// <summary>
@@ -35,10 +34,9 @@ namespace Nordabex.Infrastructure.Helper
 
         public static string ImageToBase64(System.Drawing.Bitmap image)
         {
-            var bitmapImage = image;
             using (var stream = new MemoryStream())
             {
-                bitmapImage.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 return Convert.ToBase64String(stream.ToArray());
             }
         }

@@ -39,8 +39,7 @@ namespace Nordabex.Infrastructure.Helper
 
             _bitMap.Save(ms, ImageFormat.Jpeg);
             _bitMap.Dispose();
-            var base64 = Convert.ToBase64String(ms.ToArray());
-            return base64;
+            return Convert.ToBase64String(ms.ToArray());
         }
 
 
@@ -65,9 +64,8 @@ namespace Nordabex.Infrastructure.Helper
                 QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.H,
                 QRCodeScale = 10,
             };
-            Bitmap _bitMap;
 
-            _bitMap = _encoder.Encode(promptPayeQrCode.PromptPayPayload);
+            Bitmap _bitMap = _encoder.Encode(promptPayeQrCode.PromptPayPayload);
 
             MemoryStream ms = new MemoryStream();
 
@@ -85,8 +83,7 @@ namespace Nordabex.Infrastructure.Helper
 
             _bitMap.Save(ms, ImageFormat.Jpeg);
             _bitMap.Dispose();
-            var base64 = Convert.ToBase64String(ms.ToArray());
-            return base64;
+            return Convert.ToBase64String(ms.ToArray());
         }
 
         private Image Base64ToImage( string base64String)
@@ -96,8 +93,7 @@ namespace Nordabex.Infrastructure.Helper
             // The stream is left open: GDI+ requires the stream to stay open for the image's
             // lifetime.
             var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
-            Image image = Image.FromStream(ms, true);
-            return image;
+            return Image.FromStream(ms, true);
         }
 
 
