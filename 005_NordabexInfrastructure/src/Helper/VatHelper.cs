@@ -48,8 +48,7 @@ namespace Nordabex.Infrastructure.Helper
         public static double CalVatForImproductProduct(double cost, VatType type)
         {
             double vat = 0;
-            double rateVat = 0;
-            rateVat = ConfigProvider.RateVat;
+            double rateVat = ConfigProvider.RateVat;
 
 
             if (type == VatType.VatOut)
