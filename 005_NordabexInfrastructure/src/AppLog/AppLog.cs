@@ -45,7 +45,7 @@ namespace Nordabex.Infrastructure.AppLog
             var ts = now + ca.a() +  now.Millisecond.ToString();
             var content = ts + ca.Bh() + t + ca.Bh() + appName + ca.Bh() + message;
 
-            var taskss = Task.Run(() => { SavetoTextFile(content); });
+            Task.Run(() => { SavetoTextFile(content); });
         }
 
         bool IsIngoreEndpoint(string endpoint)
