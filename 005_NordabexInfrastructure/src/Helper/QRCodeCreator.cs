@@ -27,13 +27,13 @@ namespace Nordabex.Infrastructure.Helper
 
             if (showLogo)
             {
-                var image2 = this.Base64ToImage(ba.ca.aW());
-                var logoLeft = _bitMap.Width / 2 - image2.Width / 2;
-                var logoTop = _bitMap.Height / 2 - image2.Height / 2;
-                using (image2)
+                var logo = this.Base64ToImage(ba.ca.aW());
+                var logoLeft = _bitMap.Width / 2 - logo.Width / 2;
+                var logoTop = _bitMap.Height / 2 - logo.Height / 2;
+                using (logo)
                 using (Graphics grp = Graphics.FromImage(_bitMap))
                 {
-                    grp.DrawImage(image2, new Point(logoLeft, logoTop));
+                    grp.DrawImage(logo, new Point(logoLeft, logoTop));
                 }
             }
 
@@ -71,13 +71,13 @@ namespace Nordabex.Infrastructure.Helper
 
             if (showLogo)
             {   int sizeLogo = 110;
-                var image2 = this.Base64ToImage(ba.ca.aw());
+                var logo = this.Base64ToImage(ba.ca.aw());
                 var logoLeft = _bitMap.Width / 2 - sizeLogo / 2;
                     var logoTop = _bitMap.Height / 2 - sizeLogo / 2;
-                using (image2)
+                using (logo)
                 using (Graphics grp = Graphics.FromImage(_bitMap))
                 {
-                    grp.DrawImage(image2, logoLeft, logoTop, sizeLogo, sizeLogo);
+                    grp.DrawImage(logo, logoLeft, logoTop, sizeLogo, sizeLogo);
                 }
             }
 
