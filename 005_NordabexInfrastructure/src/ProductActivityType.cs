@@ -1,7 +1,7 @@
 namespace Nordabex.Infrastructure
 {
     /// <summary>
-    /// Identifies which product field a history entry records as changed. Values run 1 to 25 and
+    /// Identifies which product field a history entry records as changed. Values run 1 to 26 and
     /// are likely stored, so renumbering would misread saved history; zero is unused.
     /// </summary>
     public enum ProductActivityType
