@@ -12,16 +12,16 @@ namespace Nordabex.Infrastructure.Excel
     /// </summary>
     public class NpoiExcelReader:IExcelReader
     {
-        private XSSFWorkbook _hssfwb;
+        private XSSFWorkbook _xssfwb;
 
         public int CountPage()
         {
-            return this._hssfwb.NumberOfSheets;
+            return this._xssfwb.NumberOfSheets;
         }
 
         public void Dispose()
         {
-            this._hssfwb.Close();
+            this._xssfwb.Close();
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Nordabex.Infrastructure.Excel
         /// </summary>
         public object[,] GetPageSheet(int page)
         {
-            ISheet sheet = this._hssfwb.GetSheetAt(page);
+            ISheet sheet = this._xssfwb.GetSheetAt(page);
             // Throws if the sheet has no first row.
             var cells = sheet.GetRow(0).Cells;
             var lastRow = sheet.LastRowNum+1;
@@ -106,7 +106,7 @@ namespace Nordabex.Infrastructure.Excel
         {
             using (FileStream file = new System.IO.FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                this._hssfwb = new XSSFWorkbook(file);
+                this._xssfwb = new XSSFWorkbook(file);
             }
 
             return true;
