@@ -27,20 +27,19 @@ namespace Nordabex.Infrastructure.Helper
 
             if (showLogo)
             {
-                var image2 = this.Base64ToImage(ba.ca.aW());
-                var logoLeft = _bitMap.Width / 2 - image2.Width / 2;
-                var logoTop = _bitMap.Height / 2 - image2.Height / 2;
-                using (image2)
+                var logo = this.Base64ToImage(ba.ca.aW());
+                var logoLeft = _bitMap.Width / 2 - logo.Width / 2;
+                var logoTop = _bitMap.Height / 2 - logo.Height / 2;
+                using (logo)
                 using (Graphics grp = Graphics.FromImage(_bitMap))
                 {
-                    grp.DrawImage(image2, new Point(logoLeft, logoTop));
+                    grp.DrawImage(logo, new Point(logoLeft, logoTop));
                 }
             }
 
             _bitMap.Save(ms, ImageFormat.Jpeg);
             _bitMap.Dispose();
-            var base64 = Convert.ToBase64String(ms.ToArray());
-            return base64;
+            return Convert.ToBase64String(ms.ToArray());
         }
 
 
@@ -65,28 +64,26 @@ namespace Nordabex.Infrastructure.Helper
                 QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.H,
                 QRCodeScale = 10,
             };
-            Bitmap _bitMap;
 
-            _bitMap = _encoder.Encode(promptPayeQrCode.PromptPayPayload);
+            Bitmap _bitMap = _encoder.Encode(promptPayeQrCode.PromptPayPayload);
 
             MemoryStream ms = new MemoryStream();
 
             if (showLogo)
             {   int sizeLogo = 110;
-                var image2 = this.Base64ToImage(ba.ca.aw());
+                var logo = this.Base64ToImage(ba.ca.aw());
                 var logoLeft = _bitMap.Width / 2 - sizeLogo / 2;
                     var logoTop = _bitMap.Height / 2 - sizeLogo / 2;
-                using (image2)
+                using (logo)
                 using (Graphics grp = Graphics.FromImage(_bitMap))
                 {
-                    grp.DrawImage(image2, logoLeft, logoTop, sizeLogo, sizeLogo);
+                    grp.DrawImage(logo, logoLeft, logoTop, sizeLogo, sizeLogo);
                 }
             }
 
             _bitMap.Save(ms, ImageFormat.Jpeg);
             _bitMap.Dispose();
-            var base64 = Convert.ToBase64String(ms.ToArray());
-            return base64;
+            return Convert.ToBase64String(ms.ToArray());
         }
 
         private Image Base64ToImage( string base64String)
@@ -96,8 +93,7 @@ namespace Nordabex.Infrastructure.Helper
             // The stream is left open: GDI+ requires the stream to stay open for the image's
             // lifetime.
             var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
-            Image image = Image.FromStream(ms, true);
-            return image;
+            return Image.FromStream(ms, true);
         }
 
 
