@@ -91,29 +91,29 @@ namespace Nordabex.Database
                 Create = DateTime.Now,
                 RequisitionerId = Strings.ctl00008
             };
-            int lastOrderId = 0;
+            int requisitionId = 0;
             // The value Insert returns is parsed as the new requisition's id. If it does not parse
             // as an int, the requisition is stored without lines.
-            if (int.TryParse(PosDb.Instance.Insert(currentRequisition).ToString(), out lastOrderId))
+            if (int.TryParse(PosDb.Instance.Insert(currentRequisition).ToString(), out requisitionId))
             {
                 List<TempRequisitionItem> requisitionItem = new List<TempRequisitionItem>();
                 requisitionItem.Add(new TempRequisitionItem()
                 {
-                    RequisitionId = lastOrderId,
+                    RequisitionId = requisitionId,
                     Barcode = Strings.ctl00003,
                     Date = DateTime.Now,
                     Qty = 2
                 });
                 requisitionItem.Add(new TempRequisitionItem()
                 {
-                    RequisitionId = lastOrderId,
+                    RequisitionId = requisitionId,
                     Barcode = Strings.ctl00335,
                     Date = DateTime.Now,
                     Qty = 2
                 });
                 requisitionItem.Add(new TempRequisitionItem()
                 {
-                    RequisitionId = lastOrderId,
+                    RequisitionId = requisitionId,
                     Barcode = Strings.ctl00336,
                     Date = DateTime.Now,
                     Qty = 1
@@ -368,7 +368,7 @@ namespace Nordabex.Database
             checkInfo.Remarks = resources[Strings.ctl00363];
             PosDb.Instance.Insert(checkInfo);
             // Reads back the highest Id as the id of the count just inserted.
-            int lastCountCount = PosDb.Instance.Table<StockCheckInfo>().OrderByDescending(x => x.Id).FirstOrDefault().Id;
+            int checkInfoId = PosDb.Instance.Table<StockCheckInfo>().OrderByDescending(x => x.Id).FirstOrDefault().Id;
 
             List<Product> productList = PosDb.Instance.Table<Product>().ToList();
             List<StockCheckDetail> detailList = new List<StockCheckDetail>();
@@ -378,7 +378,7 @@ namespace Nordabex.Database
                 ++i;
                 StockCheckDetail detail = new StockCheckDetail();
                 detail.Barcode = product.Barcode;
-                detail.CheckInfoId = lastCountCount;
+                detail.CheckInfoId = checkInfoId;
                 // i starts at 1, so the counted figures run +1, −1, exact and then repeat. A first
                 // product with Qty 200 is counted as 201.
                 if (i % 3 == 2)
@@ -528,17 +528,17 @@ namespace Nordabex.Database
             int orderDetailId = 0;
             foreach (var product in productList)
             {
-                QuotationDetail purchaseOrderDetail = new QuotationDetail();
-                purchaseOrderDetail.Id = ++orderDetailId;
-                purchaseOrderDetail.Barcode = product.Barcode;
-                purchaseOrderDetail.Qty = 10;
-                purchaseOrderDetail.Price = product.Cost;
-                purchaseOrderDetail.QuotationId = 1;
+                QuotationDetail quotationDetail = new QuotationDetail();
+                quotationDetail.Id = ++orderDetailId;
+                quotationDetail.Barcode = product.Barcode;
+                quotationDetail.Qty = 10;
+                quotationDetail.Price = product.Cost;
+                quotationDetail.QuotationId = 1;
                 // Line total is quantity times cost; for example, 10 × 37 = 370.
-                purchaseOrderDetail.Total = purchaseOrderDetail.Qty * purchaseOrderDetail.Price;
-                purchaseOrderDetail.CreateBy = cashierId;
-                purchaseOrderDetail.Create = DateTime.Now;
-                quotationDetailList.Add(purchaseOrderDetail);
+                quotationDetail.Total = quotationDetail.Qty * quotationDetail.Price;
+                quotationDetail.CreateBy = cashierId;
+                quotationDetail.Create = DateTime.Now;
+                quotationDetailList.Add(quotationDetail);
             }
             quotation.TotalPrice = quotationDetailList.Sum(x => x.Total);
             quotation.Total = quotation.TotalPrice;
@@ -1815,9 +1815,9 @@ namespace Nordabex.Database
             // In doSeedData order the last stored order is the instalment bill from Installment
             // (BillId 2), so new history orders take the Ids after it and bill numbers from 3
             // onward.
-            var lastOrderId = orders.OrderByDescending(x => x.Id).First();
-            var nextOrderId = lastOrderId.BillId + 1;
-            var id = lastOrderId.Id + 1;
+            var lastOrder = orders.OrderByDescending(x => x.Id).First();
+            var nextBillId = lastOrder.BillId + 1;
+            var id = lastOrder.Id + 1;
             // The next line id is the row count plus one, and CreateOrder pre-increments it, so
             // the first new line gets count + 2. With the 5 instalment lines already stored that
             // is 7. This assumes no stored line id is greater than the row count.
@@ -1831,7 +1831,7 @@ namespace Nordabex.Database
             for (var i = 0; i < 300; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-25).AddMinutes(-rng.Next(140)).AddSeconds(rng.Next(60));
-                var result = CreateOrder(dayTemp, id++, nextOrderId++, ref orderDetailId,memberList,productList);
+                var result = CreateOrder(dayTemp, id++, nextBillId++, ref orderDetailId,memberList,productList);
                 orderList.Add(result.Item1);
                 orderDetailList.AddRange(result.Item2);
             }
@@ -1842,8 +1842,8 @@ namespace Nordabex.Database
             for (var i = 0; i < 25; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-15).AddMinutes(-rng.Next(40)).AddSeconds(-rng.Next(60));
-                var result = CreateOrder(dayTemp,  id++, nextOrderId++, ref orderDetailId, memberList,productList);
-                // An order with no lines is dropped, but id and nextOrderId have already moved on,
+                var result = CreateOrder(dayTemp,  id++, nextBillId++, ref orderDetailId, memberList,productList);
+                // An order with no lines is dropped, but id and nextBillId have already moved on,
                 // so a dropped order leaves a gap in both numberings.
                 if(result.Item2.Any())
                 {
@@ -1870,9 +1870,9 @@ namespace Nordabex.Database
             var productList = PosDb.Instance.Table<Product>().ToList();
             var memberList = PosDb.Instance.Table<Member>().ToList();
             var orders = PosDb.Instance.Table<Requisition>();
-            var lastOrderId = orders.OrderByDescending(x => x.Id).First();
-            var nextOrderId = lastOrderId.CustomId + 1;
-            var id = lastOrderId.Id + 1;
+            var lastOrder = orders.OrderByDescending(x => x.Id).First();
+            var nextBillId = lastOrder.CustomId + 1;
+            var id = lastOrder.Id + 1;
             // Same line-id scheme as Orders. RequisitionItem holds no rows yet, because the open
             // requisition's lines are in TempRequisitionItem, so the first id is 0 + 1,
             // pre-incremented to 2.
@@ -1883,7 +1883,7 @@ namespace Nordabex.Database
             for (var i = 0; i < 100; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-25).AddMinutes(-rng.Next(140)).AddSeconds(rng.Next(60));
-                var result = CreateOrderRequsition(dayTemp, id++, nextOrderId++, ref orderDetailId, memberList, productList);
+                var result = CreateOrderRequsition(dayTemp, id++, nextBillId++, ref orderDetailId, memberList, productList);
                 orderList.Add(result.Item1);
                 orderDetailList.AddRange(result.Item2);
             }
@@ -1892,7 +1892,7 @@ namespace Nordabex.Database
             for (var i = 0; i < 25; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-15).AddMinutes(-rng.Next(40)).AddSeconds(-rng.Next(60));
-                var result = CreateOrderRequsition(dayTemp, id++, nextOrderId++, ref orderDetailId, memberList, productList);
+                var result = CreateOrderRequsition(dayTemp, id++, nextBillId++, ref orderDetailId, memberList, productList);
                 if (result.Item2.Any())
                 {
                     orderList.Add(result.Item1);
@@ -2022,26 +2022,26 @@ namespace Nordabex.Database
             receiptA5.ItemsJson = Strings.ctl00541;
             list.Add(receiptA5);
 
-            var receiptFiftyMM = new DocumentDesign();
-            receiptFiftyMM.Name = Strings.ctl00456;
-            receiptFiftyMM.Width= (double)58;
-            receiptFiftyMM.Height= (double)100;
-            receiptFiftyMM.ItemsJson= Strings.ctl00542;
-            list.Add(receiptFiftyMM);
+            var receipt58mm = new DocumentDesign();
+            receipt58mm.Name = Strings.ctl00456;
+            receipt58mm.Width= (double)58;
+            receipt58mm.Height= (double)100;
+            receipt58mm.ItemsJson= Strings.ctl00542;
+            list.Add(receipt58mm);
 
-            var receiptSixtyConlumMM = new DocumentDesign();
-            receiptSixtyConlumMM.Name = Strings.ctl00459;
-            receiptSixtyConlumMM.Width = (double)75;
-            receiptSixtyConlumMM.Height = (double)120;
-            receiptSixtyConlumMM.ItemsJson = Strings.ctl00543;
-            list.Add(receiptSixtyConlumMM);
+            var receipt75mm = new DocumentDesign();
+            receipt75mm.Name = Strings.ctl00459;
+            receipt75mm.Width = (double)75;
+            receipt75mm.Height = (double)120;
+            receipt75mm.ItemsJson = Strings.ctl00543;
+            list.Add(receipt75mm);
 
-            var receiptSeventySecondsMM = new DocumentDesign();
-            receiptSeventySecondsMM.Name = Strings.ctl00564;
-            receiptSeventySecondsMM.Width = (double)80;
-            receiptSeventySecondsMM.Height = (double)150;
-            receiptSeventySecondsMM.ItemsJson = Strings.ctl00544;
-            list.Add(receiptSeventySecondsMM);
+            var receipt80mm = new DocumentDesign();
+            receipt80mm.Name = Strings.ctl00564;
+            receipt80mm.Width = (double)80;
+            receipt80mm.Height = (double)150;
+            receipt80mm.ItemsJson = Strings.ctl00544;
+            list.Add(receipt80mm);
 
             var billingA5 = new DocumentDesign();
             billingA5.Width = (double)148;
@@ -2103,10 +2103,10 @@ namespace Nordabex.Database
         {
             List<OrdersDetail> orderDetailList = new List<OrdersDetail>();
             Orders order = new Orders();
-            var member = members.Count();
+            var memberCount = members.Count();
             // members must not be empty: rng.Next(0) returns 0, and First then throws on an empty
             // list.
-            order.MemberId = members.Skip(rng.Next(member)).First().Id;
+            order.MemberId = members.Skip(rng.Next(memberCount)).First().Id;
             // One order in three (rng.Next(3) == 0) replaces the picked member with
             // Strings.ctl00426.
             if(rng.Next(3) == 0)
@@ -2171,8 +2171,8 @@ namespace Nordabex.Database
         {
             List<RequisitionItem> orderDetailList = new List<RequisitionItem>();
             Requisition order = new Requisition();
-            var member = members.Count();
-            order.RequisitionerId = members.Skip(rng.Next(member)).First().Id;
+            var memberCount = members.Count();
+            order.RequisitionerId = members.Skip(rng.Next(memberCount)).First().Id;
             if (rng.Next(3) == 0)
             {
                 order.RequisitionerId = Strings.ctl00426;
