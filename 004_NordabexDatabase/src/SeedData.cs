@@ -1653,11 +1653,9 @@ namespace Nordabex.Database
             });
             PosDb.Instance.Insert(orderDetailsInstallment);
 
-            OrderInstallment installmentBill = new OrderInstallment();
             // The JSON round trip copies every property whose name matches from the template onto
-            // a new OrderInstallment, and the lines below override the ones that must differ. The
-            // object built on the line above is discarded.
-            installmentBill = JsonConvert.DeserializeObject<OrderInstallment>(JsonConvert.SerializeObject(installment));
+            // a new OrderInstallment, and the lines below override the ones that must differ.
+            OrderInstallment installmentBill = JsonConvert.DeserializeObject<OrderInstallment>(JsonConvert.SerializeObject(installment));
             installmentBill.OrderId = lastOrderId;
             // Line total plus the template's 10 percent interest. With the seeded prices this is
             // 125 × 1.1, about 137.5 in double arithmetic.
