@@ -553,7 +553,7 @@ namespace Nordabex.Database
         {
             Setting setting = new Setting();
             setting.Id = Strings.ctl00015;
-            setting.RateVat = (double)7;
+            setting.RateVat = 7;
             setting.TypePoint = (int)TypePoint.PointPerItem;
             setting.RateUsePoint = 10;
             setting.RatePointOnSale = 100;
@@ -853,10 +853,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00003,
                 Name = resources[Strings.ctl00412],
-                RetailPrice = (double)40,
+                RetailPrice = 40,
                 Category = (int)ProductCategoryEnum.Grocery,
                 Unit = (int)ProductUnitEnum.pcs,
-                Cost = (double)37,
+                Cost = 37,
                 Qty = 200,
                 Left = 10,
                 Create = dayStart,
@@ -867,7 +867,7 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00335,
                 Name = resources[Strings.ctl00413],
-                RetailPrice = (double)12,
+                RetailPrice = 12,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
                 Cost = 9.5,
@@ -882,7 +882,7 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00340,
                 Name = resources[Strings.ctl00414],
-                RetailPrice = (double)5,
+                RetailPrice = 5,
                 Cost = 2.5,
                 Qty = 183,
                 Left = 9,
@@ -895,8 +895,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00345,
                 Name = resources[Strings.ctl00415],
-                RetailPrice = (double)6,
-                Cost = (double)5,
+                RetailPrice = 6,
+                Cost = 5,
                 Qty = 130,
                 Left = 2,
                 Category = (int)ProductCategoryEnum.Tobacco,
@@ -909,7 +909,7 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00346,
                 Name = resources[Strings.ctl00416],
-                RetailPrice = (double)10,
+                RetailPrice = 10,
                 Cost = 8.5,
                 Qty = 128,
                 Left = 3,
@@ -923,8 +923,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00336,
                 Name = resources[Strings.ctl00417],
-                RetailPrice = (double)20,
-                Cost = (double)18,
+                RetailPrice = 20,
+                Cost = 18,
                 Qty = 110,
                 Left = 2,
                 Category = (int)ProductCategoryEnum.Alcohol,
@@ -937,8 +937,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00350,
                 Name = resources[Strings.ctl00418],
-                RetailPrice = (double)5,
-                Cost = (double)4,
+                RetailPrice = 5,
+                Cost = 4,
                 Qty = 20,
                 Left = 130,
                 Category = (int)ProductCategoryEnum.Beverage,
@@ -951,8 +951,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00351,
                 Name = resources[Strings.ctl00419],
-                RetailPrice = (double)5,
-                Cost = (double)4,
+                RetailPrice = 5,
+                Cost = 4,
                 Qty = 105,
                 Left = 12,
                 Category = (int)ProductCategoryEnum.Beverage,
@@ -965,8 +965,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00384,
                 Name = resources[Strings.ctl00420],
-                RetailPrice = (double)12,
-                Cost = (double)10,
+                RetailPrice = 12,
+                Cost = 10,
                 Qty = 103,
                 Left = 10,
                 Category = (int)ProductCategoryEnum.Alcohol,
@@ -979,8 +979,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00387,
                 Name = resources[Strings.ctl00421],
-                RetailPrice = (double)12,
-                Cost = (double)10,
+                RetailPrice = 12,
+                Cost = 10,
                 Qty = 115,
                 Left = 20,
                 Category = (int)ProductCategoryEnum.Alcohol,
@@ -993,8 +993,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00396,
                 Name = resources[Strings.ctl00422],
-                RetailPrice = (double)12,
-                Cost = (double)10,
+                RetailPrice = 12,
+                Cost = 10,
                 Qty = 102,
                 Left = 10,
                 Category = (int)ProductCategoryEnum.Alcohol,
@@ -1007,8 +1007,8 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00399,
                 Name = resources[Strings.ctl00423],
-                RetailPrice = (double)5,
-                Cost = (double)4,
+                RetailPrice = 5,
+                Cost = 4,
                 Qty = 123,
                 Left = 5,
                 Category = (int)ProductCategoryEnum.Beverage,
@@ -1512,8 +1512,8 @@ namespace Nordabex.Database
             Installment installment = new Installment();
             installment.Name = resources[Strings.ctl00513];
             installment.Part = 1;
-            installment.Interest = (double)0;
-            installment.DownPayment = (double)0;
+            installment.Interest = 0;
+            installment.DownPayment = 0;
             installment.Create = DateTime.Now;
             installment.CreateBy = cashierId;
             installment.Remarks = resources[Strings.ctl00514];
@@ -1531,7 +1531,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 0,
-                    Percent = (double)100,
+                    Percent = 100,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1548,8 +1548,8 @@ namespace Nordabex.Database
             Installment installment = new Installment();
             installment.Name = resources[Strings.ctl00515];
             installment.Part = 3;
-            installment.Interest = (double)10;
-            installment.DownPayment = (double)10;
+            installment.Interest = 10;
+            installment.DownPayment = 10;
             installment.Create = DateTime.Now;
             installment.CreateBy = cashierId;
             installment.Remarks = resources[Strings.ctl00516];
@@ -1567,7 +1567,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 0,
-                    Percent = (double)30,
+                    Percent = 30,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1577,7 +1577,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 1,
-                    Percent = (double)30,
+                    Percent = 30,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1587,7 +1587,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 2,
-                    Percent = (double)30,
+                    Percent = 30,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1681,7 +1681,7 @@ namespace Nordabex.Database
                 Price = installmentBill.TotalPrice * 0.3,
                 DueDate = DateTime.Now.AddMonths(1),
                 Part = 0,
-                Percent = (double)30,
+                Percent = 30,
                 IsPayment = false,
                 Period = 1,
                 PeriodType = (int)PeriodType.Month,
@@ -1694,7 +1694,7 @@ namespace Nordabex.Database
                 Price = installmentBill.TotalPrice * 0.3,
                 DueDate = DateTime.Now.AddMonths(2),
                 Part = 1,
-                Percent = (double)30,
+                Percent = 30,
                 IsPayment = false,
                 Period = 1,
                 PeriodType = (int)PeriodType.Month,
@@ -1707,7 +1707,7 @@ namespace Nordabex.Database
                 Price = installmentBill.TotalPrice * 0.3,
                 DueDate = DateTime.Now.AddMonths(3),
                 Part = 2,
-                Percent = (double)30,
+                Percent = 30,
                 IsPayment = false,
                 Period = 1,
                 PeriodType = (int)PeriodType.Month,
@@ -2008,77 +2008,77 @@ namespace Nordabex.Database
             List<DocumentDesign> list = new List<DocumentDesign>();
             var a4 = new DocumentDesign();
             a4.Name = Strings.ctl00506;
-            a4.Width = (double)210;
-            a4.Height = (double)290;
+            a4.Width = 210;
+            a4.Height = 290;
             a4.ItemsJson = Strings.ctl00540;
             list.Add(a4);
 
             var receiptA5 = new DocumentDesign();
-            receiptA5.Width = (double)148;
-            receiptA5.Height = (double)210;
+            receiptA5.Width = 148;
+            receiptA5.Height = 210;
             receiptA5.Name = Strings.ctl00469;
             receiptA5.ItemsJson = Strings.ctl00541;
             list.Add(receiptA5);
 
             var receipt58mm = new DocumentDesign();
             receipt58mm.Name = Strings.ctl00456;
-            receipt58mm.Width= (double)58;
-            receipt58mm.Height= (double)100;
+            receipt58mm.Width= 58;
+            receipt58mm.Height= 100;
             receipt58mm.ItemsJson= Strings.ctl00542;
             list.Add(receipt58mm);
 
             var receipt75mm = new DocumentDesign();
             receipt75mm.Name = Strings.ctl00459;
-            receipt75mm.Width = (double)75;
-            receipt75mm.Height = (double)120;
+            receipt75mm.Width = 75;
+            receipt75mm.Height = 120;
             receipt75mm.ItemsJson = Strings.ctl00543;
             list.Add(receipt75mm);
 
             var receipt80mm = new DocumentDesign();
             receipt80mm.Name = Strings.ctl00564;
-            receipt80mm.Width = (double)80;
-            receipt80mm.Height = (double)150;
+            receipt80mm.Width = 80;
+            receipt80mm.Height = 150;
             receipt80mm.ItemsJson = Strings.ctl00544;
             list.Add(receipt80mm);
 
             var billingA5 = new DocumentDesign();
-            billingA5.Width = (double)148;
-            billingA5.Height = (double)210;
+            billingA5.Width = 148;
+            billingA5.Height = 210;
             billingA5.Name = Strings.ctl00505;
             billingA5.ItemsJson = Strings.ctl00545;
             list.Add(billingA5);
 
             var billing = new DocumentDesign();
-            billing.Width = (double)210;
-            billing.Height = (double)290;
+            billing.Width = 210;
+            billing.Height = 290;
             billing.Name = Strings.ctl00489;
             billing.ItemsJson = Strings.ctl00546;
             list.Add(billing);
 
             var billingNoteA5 = new DocumentDesign();
-            billingNoteA5.Width = (double)148;
-            billingNoteA5.Height = (double)210;
+            billingNoteA5.Width = 148;
+            billingNoteA5.Height = 210;
             billingNoteA5.Name = Strings.ctl00495;
             billingNoteA5.ItemsJson = Strings.ctl00547;
             list.Add(billingNoteA5);
 
             var deliveryInvoice = new DocumentDesign();
-            deliveryInvoice.Width = (double)210;
-            deliveryInvoice.Height = (double)290;
+            deliveryInvoice.Width = 210;
+            deliveryInvoice.Height = 290;
             deliveryInvoice.Name = Strings.ctl00491;
             deliveryInvoice.ItemsJson = Strings.ctl00548;
             list.Add(deliveryInvoice);
 
             var resuisitionDocument = new DocumentDesign();
-            resuisitionDocument.Width = (double)210;
-            resuisitionDocument.Height = (double)290;
+            resuisitionDocument.Width = 210;
+            resuisitionDocument.Height = 290;
             resuisitionDocument.Name = Strings.ctl00492;
             resuisitionDocument.ItemsJson = Strings.ctl00549;
             list.Add(resuisitionDocument);
 
             var creditNote = new DocumentDesign();
-            creditNote.Width = (double)210;
-            creditNote.Height = (double)290;
+            creditNote.Width = 210;
+            creditNote.Height = 290;
             creditNote.Name = Strings.ctl00568;
             creditNote.ItemsJson = Strings.ctl00550;
             list.Add(creditNote);
@@ -2119,7 +2119,7 @@ namespace Nordabex.Database
             order.BillId = billId;
             order.Cashier = Strings.ctl00001;
             order.CreateBy = Strings.ctl00001;
-            order.VatRate = (double)7;
+            order.VatRate = 7;
             var qtyProduct = rng.Next(products.Count());
             qtyProduct = 1;
             // qtyProduct is 1 from here on, so every order has exactly one line.
@@ -2142,7 +2142,7 @@ namespace Nordabex.Database
                 // Quantity is 1 to 9.
                 orderDetail.Qty = rng.Next(9) + 1; ;
                 orderDetail.Create = createDate;
-                orderDetail.Vat = (double)0;
+                orderDetail.Vat = 0;
                 orderDetail.TypeVat = (int)Vattype.NoneVat;
                 orderDetailList.Add(orderDetail);
             }
