@@ -91,29 +91,29 @@ namespace Nordabex.Database
                 Create = DateTime.Now,
                 RequisitionerId = Strings.ctl00008
             };
-            int lastOrderId = 0;
+            int requisitionId = 0;
             // The value Insert returns is parsed as the new requisition's id. If it does not parse
             // as an int, the requisition is stored without lines.
-            if (int.TryParse(PosDb.Instance.Insert(currentRequisition).ToString(), out lastOrderId))
+            if (int.TryParse(PosDb.Instance.Insert(currentRequisition).ToString(), out requisitionId))
             {
                 List<TempRequisitionItem> requisitionItem = new List<TempRequisitionItem>();
                 requisitionItem.Add(new TempRequisitionItem()
                 {
-                    RequisitionId = lastOrderId,
+                    RequisitionId = requisitionId,
                     Barcode = Strings.ctl00003,
                     Date = DateTime.Now,
                     Qty = 2
                 });
                 requisitionItem.Add(new TempRequisitionItem()
                 {
-                    RequisitionId = lastOrderId,
+                    RequisitionId = requisitionId,
                     Barcode = Strings.ctl00335,
                     Date = DateTime.Now,
                     Qty = 2
                 });
                 requisitionItem.Add(new TempRequisitionItem()
                 {
-                    RequisitionId = lastOrderId,
+                    RequisitionId = requisitionId,
                     Barcode = Strings.ctl00336,
                     Date = DateTime.Now,
                     Qty = 1
@@ -368,7 +368,7 @@ namespace Nordabex.Database
             checkInfo.Remarks = resources[Strings.ctl00363];
             PosDb.Instance.Insert(checkInfo);
             // Reads back the highest Id as the id of the count just inserted.
-            int lastCountCount = PosDb.Instance.Table<StockCheckInfo>().OrderByDescending(x => x.Id).FirstOrDefault().Id;
+            int checkInfoId = PosDb.Instance.Table<StockCheckInfo>().OrderByDescending(x => x.Id).FirstOrDefault().Id;
 
             List<Product> productList = PosDb.Instance.Table<Product>().ToList();
             List<StockCheckDetail> detailList = new List<StockCheckDetail>();
@@ -378,7 +378,7 @@ namespace Nordabex.Database
                 ++i;
                 StockCheckDetail detail = new StockCheckDetail();
                 detail.Barcode = product.Barcode;
-                detail.CheckInfoId = lastCountCount;
+                detail.CheckInfoId = checkInfoId;
                 // i starts at 1, so the counted figures run +1, −1, exact and then repeat. A first
                 // product with Qty 200 is counted as 201.
                 if (i % 3 == 2)
@@ -528,17 +528,17 @@ namespace Nordabex.Database
             int orderDetailId = 0;
             foreach (var product in productList)
             {
-                QuotationDetail purchaseOrderDetail = new QuotationDetail();
-                purchaseOrderDetail.Id = ++orderDetailId;
-                purchaseOrderDetail.Barcode = product.Barcode;
-                purchaseOrderDetail.Qty = 10;
-                purchaseOrderDetail.Price = product.Cost;
-                purchaseOrderDetail.QuotationId = 1;
+                QuotationDetail quotationDetail = new QuotationDetail();
+                quotationDetail.Id = ++orderDetailId;
+                quotationDetail.Barcode = product.Barcode;
+                quotationDetail.Qty = 10;
+                quotationDetail.Price = product.Cost;
+                quotationDetail.QuotationId = 1;
                 // Line total is quantity times cost; for example, 10 × 37 = 370.
-                purchaseOrderDetail.Total = purchaseOrderDetail.Qty * purchaseOrderDetail.Price;
-                purchaseOrderDetail.CreateBy = cashierId;
-                purchaseOrderDetail.Create = DateTime.Now;
-                quotationDetailList.Add(purchaseOrderDetail);
+                quotationDetail.Total = quotationDetail.Qty * quotationDetail.Price;
+                quotationDetail.CreateBy = cashierId;
+                quotationDetail.Create = DateTime.Now;
+                quotationDetailList.Add(quotationDetail);
             }
             quotation.TotalPrice = quotationDetailList.Sum(x => x.Total);
             quotation.Total = quotation.TotalPrice;
@@ -553,7 +553,7 @@ namespace Nordabex.Database
         {
             Setting setting = new Setting();
             setting.Id = Strings.ctl00015;
-            setting.RateVat = (double)7;
+            setting.RateVat = 7;
             setting.TypePoint = (int)TypePoint.PointPerItem;
             setting.RateUsePoint = 10;
             setting.RatePointOnSale = 100;
@@ -853,12 +853,12 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00003,
                 Name = resources[Strings.ctl00412],
-                RetailPrice = (double)40,
+                RetailPrice = 40,
                 Category = (int)ProductCategoryEnum.Grocery,
                 Unit = (int)ProductUnitEnum.pcs,
-                Cost = (double)37,
-                Qty = (int)200,
-                Left = (int)10,
+                Cost = 37,
+                Qty = 200,
+                Left = 10,
                 Create = dayStart,
                 CreateBy = cashierId,
                 Expired = DateTime.MinValue
@@ -867,12 +867,12 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00335,
                 Name = resources[Strings.ctl00413],
-                RetailPrice = (double)12,
+                RetailPrice = 12,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
-                Cost = (double)9.5,
-                Qty = (int)150,
-                Left = (int)13,
+                Cost = 9.5,
+                Qty = 150,
+                Left = 13,
                 Create = dayStart,
                 CreateBy = cashierId,
                 Expired = DateTime.MinValue
@@ -882,10 +882,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00340,
                 Name = resources[Strings.ctl00414],
-                RetailPrice = (double)5,
-                Cost = (double)2.5,
-                Qty = (int)183,
-                Left = (int)9,
+                RetailPrice = 5,
+                Cost = 2.5,
+                Qty = 183,
+                Left = 9,
                 Category = (int)ProductCategoryEnum.Beverage,
                 Unit = (int)ProductUnitEnum.Can,
                 Create = dayStart,
@@ -895,10 +895,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00345,
                 Name = resources[Strings.ctl00415],
-                RetailPrice = (double)6,
-                Cost = (double)5,
-                Qty = (int)130,
-                Left = (int)2,
+                RetailPrice = 6,
+                Cost = 5,
+                Qty = 130,
+                Left = 2,
                 Category = (int)ProductCategoryEnum.Tobacco,
                 Unit = (int)ProductUnitEnum.Width,
                 Create = dayStart,
@@ -909,10 +909,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00346,
                 Name = resources[Strings.ctl00416],
-                RetailPrice = (double)10,
-                Cost = (double)8.5,
-                Qty = (int)128,
-                Left = (int)3,
+                RetailPrice = 10,
+                Cost = 8.5,
+                Qty = 128,
+                Left = 3,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
                 Create = dayStart,
@@ -923,10 +923,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00336,
                 Name = resources[Strings.ctl00417],
-                RetailPrice = (double)20,
-                Cost = (double)18,
-                Qty = (int)110,
-                Left = (int)2,
+                RetailPrice = 20,
+                Cost = 18,
+                Qty = 110,
+                Left = 2,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
                 Create = dayStart,
@@ -937,10 +937,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00350,
                 Name = resources[Strings.ctl00418],
-                RetailPrice = (double)5,
-                Cost = (double)4,
-                Qty = (int)20,
-                Left = (int)130,
+                RetailPrice = 5,
+                Cost = 4,
+                Qty = 20,
+                Left = 130,
                 Category = (int)ProductCategoryEnum.Beverage,
                 Unit = (int)ProductUnitEnum.Width,
                 Create = dayStart,
@@ -951,10 +951,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00351,
                 Name = resources[Strings.ctl00419],
-                RetailPrice = (double)5,
-                Cost = (double)4,
-                Qty = (int)105,
-                Left = (int)12,
+                RetailPrice = 5,
+                Cost = 4,
+                Qty = 105,
+                Left = 12,
                 Category = (int)ProductCategoryEnum.Beverage,
                 Unit = (int)ProductUnitEnum.Width,
                 Create = dayStart,
@@ -965,10 +965,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00384,
                 Name = resources[Strings.ctl00420],
-                RetailPrice = (double)12,
-                Cost = (double)10,
-                Qty = (int)103,
-                Left = (int)10,
+                RetailPrice = 12,
+                Cost = 10,
+                Qty = 103,
+                Left = 10,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
                 Create = dayStart,
@@ -979,10 +979,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00387,
                 Name = resources[Strings.ctl00421],
-                RetailPrice = (double)12,
-                Cost = (double)10,
-                Qty = (int)115,
-                Left = (int)20,
+                RetailPrice = 12,
+                Cost = 10,
+                Qty = 115,
+                Left = 20,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
                 Create = dayStart,
@@ -993,10 +993,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00396,
                 Name = resources[Strings.ctl00422],
-                RetailPrice = (double)12,
-                Cost = (double)10,
-                Qty = (int)102,
-                Left = (int)10,
+                RetailPrice = 12,
+                Cost = 10,
+                Qty = 102,
+                Left = 10,
                 Category = (int)ProductCategoryEnum.Alcohol,
                 Unit = (int)ProductUnitEnum.WithoutUnit,
                 Create = dayStart,
@@ -1007,10 +1007,10 @@ namespace Nordabex.Database
             {
                 Barcode = Strings.ctl00399,
                 Name = resources[Strings.ctl00423],
-                RetailPrice = (double)5,
-                Cost = (double)4,
-                Qty = (int)123,
-                Left = (int)5,
+                RetailPrice = 5,
+                Cost = 4,
+                Qty = 123,
+                Left = 5,
                 Category = (int)ProductCategoryEnum.Beverage,
                 Unit = (int)ProductUnitEnum.Width,
                 Create = dayStart,
@@ -1512,8 +1512,8 @@ namespace Nordabex.Database
             Installment installment = new Installment();
             installment.Name = resources[Strings.ctl00513];
             installment.Part = 1;
-            installment.Interest = (double)0;
-            installment.DownPayment = (double)0;
+            installment.Interest = 0;
+            installment.DownPayment = 0;
             installment.Create = DateTime.Now;
             installment.CreateBy = cashierId;
             installment.Remarks = resources[Strings.ctl00514];
@@ -1531,7 +1531,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 0,
-                    Percent = (double)100,
+                    Percent = 100,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1548,8 +1548,8 @@ namespace Nordabex.Database
             Installment installment = new Installment();
             installment.Name = resources[Strings.ctl00515];
             installment.Part = 3;
-            installment.Interest = (double)10;
-            installment.DownPayment = (double)10;
+            installment.Interest = 10;
+            installment.DownPayment = 10;
             installment.Create = DateTime.Now;
             installment.CreateBy = cashierId;
             installment.Remarks = resources[Strings.ctl00516];
@@ -1567,7 +1567,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 0,
-                    Percent = (double)30,
+                    Percent = 30,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1577,7 +1577,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 1,
-                    Percent = (double)30,
+                    Percent = 30,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1587,7 +1587,7 @@ namespace Nordabex.Database
                     Period = 1,
                     PeriodType = (int)PeriodType.Month,
                     Part = 2,
-                    Percent = (double)30,
+                    Percent = 30,
                     Create = DateTime.Now,
                     CreateBy = cashierId
                 });
@@ -1653,11 +1653,9 @@ namespace Nordabex.Database
             });
             PosDb.Instance.Insert(orderDetailsInstallment);
 
-            OrderInstallment installmentBill = new OrderInstallment();
             // The JSON round trip copies every property whose name matches from the template onto
-            // a new OrderInstallment, and the lines below override the ones that must differ. The
-            // object built on the line above is discarded.
-            installmentBill = JsonConvert.DeserializeObject<OrderInstallment>(JsonConvert.SerializeObject(installment));
+            // a new OrderInstallment, and the lines below override the ones that must differ.
+            OrderInstallment installmentBill = JsonConvert.DeserializeObject<OrderInstallment>(JsonConvert.SerializeObject(installment));
             installmentBill.OrderId = lastOrderId;
             // Line total plus the template's 10 percent interest. With the seeded prices this is
             // 125 × 1.1, about 137.5 in double arithmetic.
@@ -1683,7 +1681,7 @@ namespace Nordabex.Database
                 Price = installmentBill.TotalPrice * 0.3,
                 DueDate = DateTime.Now.AddMonths(1),
                 Part = 0,
-                Percent = (double)30,
+                Percent = 30,
                 IsPayment = false,
                 Period = 1,
                 PeriodType = (int)PeriodType.Month,
@@ -1696,7 +1694,7 @@ namespace Nordabex.Database
                 Price = installmentBill.TotalPrice * 0.3,
                 DueDate = DateTime.Now.AddMonths(2),
                 Part = 1,
-                Percent = (double)30,
+                Percent = 30,
                 IsPayment = false,
                 Period = 1,
                 PeriodType = (int)PeriodType.Month,
@@ -1709,7 +1707,7 @@ namespace Nordabex.Database
                 Price = installmentBill.TotalPrice * 0.3,
                 DueDate = DateTime.Now.AddMonths(3),
                 Part = 2,
-                Percent = (double)30,
+                Percent = 30,
                 IsPayment = false,
                 Period = 1,
                 PeriodType = (int)PeriodType.Month,
@@ -1815,9 +1813,9 @@ namespace Nordabex.Database
             // In doSeedData order the last stored order is the instalment bill from Installment
             // (BillId 2), so new history orders take the Ids after it and bill numbers from 3
             // onward.
-            var lastOrderId = orders.OrderByDescending(x => x.Id).First();
-            var nextOrderId = lastOrderId.BillId + 1;
-            var id = lastOrderId.Id + 1;
+            var lastOrder = orders.OrderByDescending(x => x.Id).First();
+            var nextBillId = lastOrder.BillId + 1;
+            var id = lastOrder.Id + 1;
             // The next line id is the row count plus one, and CreateOrder pre-increments it, so
             // the first new line gets count + 2. With the 5 instalment lines already stored that
             // is 7. This assumes no stored line id is greater than the row count.
@@ -1831,7 +1829,7 @@ namespace Nordabex.Database
             for (var i = 0; i < 300; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-25).AddMinutes(-rng.Next(140)).AddSeconds(rng.Next(60));
-                var result = CreateOrder(dayTemp, id++, nextOrderId++, ref orderDetailId,memberList,productList);
+                var result = CreateOrder(dayTemp, id++, nextBillId++, ref orderDetailId,memberList,productList);
                 orderList.Add(result.Item1);
                 orderDetailList.AddRange(result.Item2);
             }
@@ -1842,8 +1840,8 @@ namespace Nordabex.Database
             for (var i = 0; i < 25; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-15).AddMinutes(-rng.Next(40)).AddSeconds(-rng.Next(60));
-                var result = CreateOrder(dayTemp,  id++, nextOrderId++, ref orderDetailId, memberList,productList);
-                // An order with no lines is dropped, but id and nextOrderId have already moved on,
+                var result = CreateOrder(dayTemp,  id++, nextBillId++, ref orderDetailId, memberList,productList);
+                // An order with no lines is dropped, but id and nextBillId have already moved on,
                 // so a dropped order leaves a gap in both numberings.
                 if(result.Item2.Any())
                 {
@@ -1870,9 +1868,9 @@ namespace Nordabex.Database
             var productList = PosDb.Instance.Table<Product>().ToList();
             var memberList = PosDb.Instance.Table<Member>().ToList();
             var orders = PosDb.Instance.Table<Requisition>();
-            var lastOrderId = orders.OrderByDescending(x => x.Id).First();
-            var nextOrderId = lastOrderId.CustomId + 1;
-            var id = lastOrderId.Id + 1;
+            var lastOrder = orders.OrderByDescending(x => x.Id).First();
+            var nextBillId = lastOrder.CustomId + 1;
+            var id = lastOrder.Id + 1;
             // Same line-id scheme as Orders. RequisitionItem holds no rows yet, because the open
             // requisition's lines are in TempRequisitionItem, so the first id is 0 + 1,
             // pre-incremented to 2.
@@ -1883,7 +1881,7 @@ namespace Nordabex.Database
             for (var i = 0; i < 100; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-25).AddMinutes(-rng.Next(140)).AddSeconds(rng.Next(60));
-                var result = CreateOrderRequsition(dayTemp, id++, nextOrderId++, ref orderDetailId, memberList, productList);
+                var result = CreateOrderRequsition(dayTemp, id++, nextBillId++, ref orderDetailId, memberList, productList);
                 orderList.Add(result.Item1);
                 orderDetailList.AddRange(result.Item2);
             }
@@ -1892,7 +1890,7 @@ namespace Nordabex.Database
             for (var i = 0; i < 25; ++i)
             {
                 dayTemp = dayTemp.AddMinutes(-15).AddMinutes(-rng.Next(40)).AddSeconds(-rng.Next(60));
-                var result = CreateOrderRequsition(dayTemp, id++, nextOrderId++, ref orderDetailId, memberList, productList);
+                var result = CreateOrderRequsition(dayTemp, id++, nextBillId++, ref orderDetailId, memberList, productList);
                 if (result.Item2.Any())
                 {
                     orderList.Add(result.Item1);
@@ -2010,77 +2008,77 @@ namespace Nordabex.Database
             List<DocumentDesign> list = new List<DocumentDesign>();
             var a4 = new DocumentDesign();
             a4.Name = Strings.ctl00506;
-            a4.Width = (double)210;
-            a4.Height = (double)290;
+            a4.Width = 210;
+            a4.Height = 290;
             a4.ItemsJson = Strings.ctl00540;
             list.Add(a4);
 
             var receiptA5 = new DocumentDesign();
-            receiptA5.Width = (double)148;
-            receiptA5.Height = (double)210;
+            receiptA5.Width = 148;
+            receiptA5.Height = 210;
             receiptA5.Name = Strings.ctl00469;
             receiptA5.ItemsJson = Strings.ctl00541;
             list.Add(receiptA5);
 
-            var receiptFiftyMM = new DocumentDesign();
-            receiptFiftyMM.Name = Strings.ctl00456;
-            receiptFiftyMM.Width= (double)58;
-            receiptFiftyMM.Height= (double)100;
-            receiptFiftyMM.ItemsJson= Strings.ctl00542;
-            list.Add(receiptFiftyMM);
+            var receipt58mm = new DocumentDesign();
+            receipt58mm.Name = Strings.ctl00456;
+            receipt58mm.Width= 58;
+            receipt58mm.Height= 100;
+            receipt58mm.ItemsJson= Strings.ctl00542;
+            list.Add(receipt58mm);
 
-            var receiptSixtyConlumMM = new DocumentDesign();
-            receiptSixtyConlumMM.Name = Strings.ctl00459;
-            receiptSixtyConlumMM.Width = (double)75;
-            receiptSixtyConlumMM.Height = (double)120;
-            receiptSixtyConlumMM.ItemsJson = Strings.ctl00543;
-            list.Add(receiptSixtyConlumMM);
+            var receipt75mm = new DocumentDesign();
+            receipt75mm.Name = Strings.ctl00459;
+            receipt75mm.Width = 75;
+            receipt75mm.Height = 120;
+            receipt75mm.ItemsJson = Strings.ctl00543;
+            list.Add(receipt75mm);
 
-            var receiptSeventySecondsMM = new DocumentDesign();
-            receiptSeventySecondsMM.Name = Strings.ctl00564;
-            receiptSeventySecondsMM.Width = (double)80;
-            receiptSeventySecondsMM.Height = (double)150;
-            receiptSeventySecondsMM.ItemsJson = Strings.ctl00544;
-            list.Add(receiptSeventySecondsMM);
+            var receipt80mm = new DocumentDesign();
+            receipt80mm.Name = Strings.ctl00564;
+            receipt80mm.Width = 80;
+            receipt80mm.Height = 150;
+            receipt80mm.ItemsJson = Strings.ctl00544;
+            list.Add(receipt80mm);
 
             var billingA5 = new DocumentDesign();
-            billingA5.Width = (double)148;
-            billingA5.Height = (double)210;
+            billingA5.Width = 148;
+            billingA5.Height = 210;
             billingA5.Name = Strings.ctl00505;
             billingA5.ItemsJson = Strings.ctl00545;
             list.Add(billingA5);
 
             var billing = new DocumentDesign();
-            billing.Width = (double)210;
-            billing.Height = (double)290;
+            billing.Width = 210;
+            billing.Height = 290;
             billing.Name = Strings.ctl00489;
             billing.ItemsJson = Strings.ctl00546;
             list.Add(billing);
 
             var billingNoteA5 = new DocumentDesign();
-            billingNoteA5.Width = (double)148;
-            billingNoteA5.Height = (double)210;
+            billingNoteA5.Width = 148;
+            billingNoteA5.Height = 210;
             billingNoteA5.Name = Strings.ctl00495;
             billingNoteA5.ItemsJson = Strings.ctl00547;
             list.Add(billingNoteA5);
 
             var deliveryInvoice = new DocumentDesign();
-            deliveryInvoice.Width = (double)210;
-            deliveryInvoice.Height = (double)290;
+            deliveryInvoice.Width = 210;
+            deliveryInvoice.Height = 290;
             deliveryInvoice.Name = Strings.ctl00491;
             deliveryInvoice.ItemsJson = Strings.ctl00548;
             list.Add(deliveryInvoice);
 
             var resuisitionDocument = new DocumentDesign();
-            resuisitionDocument.Width = (double)210;
-            resuisitionDocument.Height = (double)290;
+            resuisitionDocument.Width = 210;
+            resuisitionDocument.Height = 290;
             resuisitionDocument.Name = Strings.ctl00492;
             resuisitionDocument.ItemsJson = Strings.ctl00549;
             list.Add(resuisitionDocument);
 
             var creditNote = new DocumentDesign();
-            creditNote.Width = (double)210;
-            creditNote.Height = (double)290;
+            creditNote.Width = 210;
+            creditNote.Height = 290;
             creditNote.Name = Strings.ctl00568;
             creditNote.ItemsJson = Strings.ctl00550;
             list.Add(creditNote);
@@ -2103,10 +2101,10 @@ namespace Nordabex.Database
         {
             List<OrdersDetail> orderDetailList = new List<OrdersDetail>();
             Orders order = new Orders();
-            var member = members.Count();
+            var memberCount = members.Count();
             // members must not be empty: rng.Next(0) returns 0, and First then throws on an empty
             // list.
-            order.MemberId = members.Skip(rng.Next(member)).First().Id;
+            order.MemberId = members.Skip(rng.Next(memberCount)).First().Id;
             // One order in three (rng.Next(3) == 0) replaces the picked member with
             // Strings.ctl00426.
             if(rng.Next(3) == 0)
@@ -2121,7 +2119,7 @@ namespace Nordabex.Database
             order.BillId = billId;
             order.Cashier = Strings.ctl00001;
             order.CreateBy = Strings.ctl00001;
-            order.VatRate = (double)7;
+            order.VatRate = 7;
             var qtyProduct = rng.Next(products.Count());
             qtyProduct = 1;
             // qtyProduct is 1 from here on, so every order has exactly one line.
@@ -2144,7 +2142,7 @@ namespace Nordabex.Database
                 // Quantity is 1 to 9.
                 orderDetail.Qty = rng.Next(9) + 1; ;
                 orderDetail.Create = createDate;
-                orderDetail.Vat = (double)0;
+                orderDetail.Vat = 0;
                 orderDetail.TypeVat = (int)Vattype.NoneVat;
                 orderDetailList.Add(orderDetail);
             }
@@ -2171,8 +2169,8 @@ namespace Nordabex.Database
         {
             List<RequisitionItem> orderDetailList = new List<RequisitionItem>();
             Requisition order = new Requisition();
-            var member = members.Count();
-            order.RequisitionerId = members.Skip(rng.Next(member)).First().Id;
+            var memberCount = members.Count();
+            order.RequisitionerId = members.Skip(rng.Next(memberCount)).First().Id;
             if (rng.Next(3) == 0)
             {
                 order.RequisitionerId = Strings.ctl00426;
